@@ -85,11 +85,14 @@ namespace TranslationKIT
         }
 
 
+        /// <summary>
+        /// Empties the history without a seed, so the next entry added is the first state and
+        /// undo stops there.
+        /// </summary>
         public void ClearAll()
         {
             m_slUndoBuffer.Clear();
             m_iPosition = UNDOTEXT_POS_START;
-            AddUndo("", 0);
         }
 
         public void AddUndo()

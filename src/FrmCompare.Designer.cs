@@ -17,6 +17,7 @@ namespace TranslationKIT
 		private Label LblSourceFile;
 		private TextBox EdtResult;
 		private Button BtnCompareFileSelect;
+		private Button BtnSwap;
 		private TextBox EdtCompareFile;
 		private Label LblCompareFile;
 		private Button BtnCompare;
@@ -46,6 +47,7 @@ namespace TranslationKIT
 			this.PnlBackground = new System.Windows.Forms.Panel();
 			this.EdtResult = new System.Windows.Forms.TextBox();
 			this.BtnCompareFileSelect = new System.Windows.Forms.Button();
+			this.BtnSwap = new System.Windows.Forms.Button();
 			this.EdtCompareFile = new System.Windows.Forms.TextBox();
 			this.LblCompareFile = new System.Windows.Forms.Label();
 			this.BtnSourceFileSelect = new System.Windows.Forms.Button();
@@ -65,6 +67,7 @@ namespace TranslationKIT
 			this.PnlBackground.BackColor = System.Drawing.Color.White;
 			this.PnlBackground.Controls.Add(this.EdtResult);
 			this.PnlBackground.Controls.Add(this.BtnCompareFileSelect);
+			this.PnlBackground.Controls.Add(this.BtnSwap);
 			this.PnlBackground.Controls.Add(this.EdtCompareFile);
 			this.PnlBackground.Controls.Add(this.LblCompareFile);
 			this.PnlBackground.Controls.Add(this.BtnSourceFileSelect);
@@ -98,6 +101,17 @@ namespace TranslationKIT
 			this.BtnCompareFileSelect.Text = "...";
 			this.BtnCompareFileSelect.UseVisualStyleBackColor = true;
 			this.BtnCompareFileSelect.Click += new System.EventHandler(this.BtnCompareFileSelect_Click);
+			// 
+			// BtnSwap
+			// 
+			this.BtnSwap.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.BtnSwap.Location = new System.Drawing.Point(691, 92);
+			this.BtnSwap.Name = "BtnSwap";
+			this.BtnSwap.Size = new System.Drawing.Size(35, 26);
+			this.BtnSwap.TabIndex = 7;
+			this.BtnSwap.Text = "<>";
+			this.BtnSwap.UseVisualStyleBackColor = true;
+			this.BtnSwap.Click += new System.EventHandler(this.BtnSwap_Click);
 			// 
 			// EdtCompareFile
 			// 

@@ -212,6 +212,7 @@ namespace TranslationKIT
             this.MenEditTranslation.ShortcutKeys = System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.E;
             this.MenEditTranslation.Size = new System.Drawing.Size(239, 22);
             this.MenEditTranslation.Text = "Edit";
+            this.MenEditTranslation.Click += new System.EventHandler(this.BtnEdit_Click);
             // 
             // MenAddTranslation
             // 
@@ -219,6 +220,7 @@ namespace TranslationKIT
             this.MenAddTranslation.ShortcutKeys = System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.A;
             this.MenAddTranslation.Size = new System.Drawing.Size(239, 22);
             this.MenAddTranslation.Text = "Add";
+            this.MenAddTranslation.Click += new System.EventHandler(this.BtnAdd_Click);
             // 
             // MenDeleteTranslation
             // 
@@ -226,6 +228,7 @@ namespace TranslationKIT
             this.MenDeleteTranslation.ShortcutKeys = System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.D;
             this.MenDeleteTranslation.Size = new System.Drawing.Size(239, 22);
             this.MenDeleteTranslation.Text = "Delete";
+            this.MenDeleteTranslation.Click += new System.EventHandler(this.BtnDelete_Click);
             // 
             // MenTranslationLine01
             // 

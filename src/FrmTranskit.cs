@@ -1091,10 +1091,7 @@ namespace TranslationKIT
         /// </summary>        
         private bool LoadLanguagesIniFile(string sLanguagesIniFile, bool bClearNames)
         {
-            // The charset is read before the auto-detect and BOM checks below change
-            // CbbIniCharset, so this load uses the previous selection. The new combo text is what
-            // CbbCharset copies at the end and what later reads and saves of the index file use.
-            string sCharset = m_tOptions.GetCharsetNameFromComboBox(CbbIniCharset);
+            string sCharset;
 
             // if auto-detect is set we load as default, then change according to user input
             if (m_tOptions.m_bCharsetAutoDetect)
@@ -1109,6 +1106,10 @@ namespace TranslationKIT
             {
                 CbbIniCharset.Text = "utf-8";
             }
+
+            // The charset is read after the auto-detect and BOM checks above set CbbIniCharset, so
+            // this load, CbbCharset (copied at the end) and later saves of the index file use it.
+            sCharset = m_tOptions.GetCharsetNameFromComboBox(CbbIniCharset);
 
             // clear current list
             LisTranslations.Items.Clear();
