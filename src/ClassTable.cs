@@ -436,8 +436,6 @@ namespace TranslationKIT
             {
                 m_sCharSet = "";
             }
-
-            m_sCharSet = sCharSet;
         }
 
         ///-----------------------------------------------------------------------------
@@ -721,7 +719,7 @@ namespace TranslationKIT
                 TAB_XMLCOLUMNBEGIN2,
                 TAB_XMLCOLUMNEND2,
                 TAB_XMLROWEND2,
-                TAB_XMLTABLEEND);
+                TAB_XMLTABLEEND2);
         }
 
         /// <summary>
@@ -1913,6 +1911,7 @@ namespace TranslationKIT
             if(m_tData.InsertRow(iRow))
             {
                 m_iRowCount++;
+                m_bModified = true;
                 return true;
             }
             return false;
@@ -3002,8 +3001,8 @@ namespace TranslationKIT
                         iValue = i;
                         break;
                     }
-                    if (iValue != -1) { break; }
                 }
+                if (iValue != -1) { break; }
             }
             return iValue;
         }
@@ -3119,7 +3118,7 @@ namespace TranslationKIT
                             {
                                 if(s.Length >= sValue.Length)
                                 {
-                                    if(s.ToLower().IndexOf(sValue.ToLower()) == (s.Length - sValue.Length))
+                                    if(s.ToLower().LastIndexOf(sValue.ToLower()) == (s.Length - sValue.Length))
                                     {
                                         iValue = i;
                                     }

@@ -238,7 +238,7 @@ namespace TranslationKIT
             {
                 tDestionation.m_sllData.Add(new List<string>(rowList));
             }
-            tDestionation.m_iColumns += m_iColumns;
+            tDestionation.m_iColumns = m_iColumns;
             tDestionation.m_iRows += m_iRows;
             return true;
         }
