@@ -52,15 +52,8 @@ namespace TranslationKIT
             if (m_tOptions.LoadStringFromFileEncoded(m_sFileName, m_sCharset, ref sText))
             {
                 MemEditor.Text = sText;
-                BtnSave.Enabled = true;
+                MemEditor.Select(0, 0);
             }
-            else
-            {
-                // Saving the empty box would overwrite the file that could not be read.
-                MemEditor.Text = "";
-                BtnSave.Enabled = false;
-            }
-            MemEditor.Select(0, 0);
         }
 
         private void BtnSave_Click(object sender, EventArgs e)
