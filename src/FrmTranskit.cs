@@ -208,7 +208,9 @@ namespace TranslationKIT
             if (MemTranslation.ReadOnly)
             { return; }
 
-            MemTranslation.SelectAll();
+            // Mono's SelectAll selects nothing while the caret is at the end of the text, e.g.
+            // right after loading.
+            MemTranslation.Select(0, MemTranslation.TextLength);
             MemTranslation.Focus();
         }
 
@@ -229,6 +231,10 @@ namespace TranslationKIT
 
         private void MenPaste_Click(object sender, EventArgs e)
         {
+            // Mono's TextBox pastes into a read-only box as well.
+            if (MemTranslation.ReadOnly)
+            { return; }
+
             MemTranslation.Paste();
             MemTranslation.Focus();
         }

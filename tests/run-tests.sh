@@ -15,6 +15,10 @@ dotnet build tests/TranslationKIT.Tests -c Debug
 sPackages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: *//')
 sRunner="$sPackages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 
+# Mono's file dialog keeps its last folder under HOME: the tests get a home of their own
+export HOME=$(mktemp -d)
+mkdir -p "$HOME/Desktop"
+
 set +e
 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$sRunner" \
     tests/TranslationKIT.Tests/bin/Debug/net48/TranslationKIT.Tests.dll -noshadow -parallel none | tee /tmp/transkit-tests.log
