@@ -523,8 +523,9 @@ namespace TranslationKIT
                             // copy portable transkit.ini to new folder with new destination folder name
                             File.Copy(m_tOptions.m_sPortableSavePath, sSourceFolder, true);
 
-                            // open explorer with program dir of copy
-                            Process.Start(sDestinationFolder);
+                            // open explorer with program dir of copy; the copy is done, so a
+                            // missing file manager is no failure
+                            m_tOptions.StartProcess(sDestinationFolder);
                         }
                         else
                         {

@@ -211,6 +211,8 @@ namespace TranslationKIT.Tests
         /// </summary>
         public List<string> m_slUnanswered = new List<string>();
 
+        private Exception m_tAnswerFailure;
+
         private void Timer_Tick(object sender, EventArgs e)
         {
             foreach (Form tForm in Application.OpenForms.Cast<Form>().ToList())
@@ -241,7 +243,17 @@ namespace TranslationKIT.Tests
                     m_tlAnswers.RemoveAt(0);
                     m_tUnanswered.Remove(tForm);
                     m_tHandled[tForm] = DateTime.Now;
-                    tAction(tForm);
+                    try
+                    {
+                        tAction(tForm);
+                    }
+                    catch (Exception tException)
+                    {
+                        // a failed check inside a dialog must not escape into its message loop:
+                        // the dialog is closed and the failure is raised when the test ends
+                        m_tAnswerFailure = m_tAnswerFailure ?? tException;
+                        tForm.Close();
+                    }
                     return;
                 }
             }
@@ -295,6 +307,10 @@ namespace TranslationKIT.Tests
             }
             catch (Exception)
             { }
+            if (m_tAnswerFailure != null)
+            {
+                throw new InvalidOperationException("A dialog answer failed", m_tAnswerFailure);
+            }
         }
     }
 }
