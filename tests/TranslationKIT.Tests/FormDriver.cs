@@ -194,9 +194,15 @@ namespace TranslationKIT.Tests
         {
             Answer<Form>(f =>
             {
-                // Mono's file dialog: the file name is its one editable plain combo box
-                AllControls(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = sFileName;
-                AllControls(f).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                // Mono's file dialog: the file name is its one editable plain combo box. It starts
+                // in the last folder kept in ~/.mono/mwf_config; when that is gone, Open shows a
+                // message box that this timer tick cannot answer, so the file's folder goes first.
+                ComboBox tName = AllControls(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                Button tOpen = AllControls(f).OfType<Button>().First(b => b.Text == "Open");
+                tName.Text = Path.GetDirectoryName(sFileName);
+                tOpen.PerformClick();
+                tName.Text = sFileName;
+                tOpen.PerformClick();
             });
         }
 
