@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -115,7 +116,7 @@ namespace TranslationKIT.Tests
             return (ToolStripMenuItem)tItem;
         }
 
-        private static IEnumerable<ToolStripItem> MenuItems(ToolStripItemCollection tItems)
+        public static IEnumerable<ToolStripItem> MenuItems(ToolStripItemCollection tItems)
         {
             foreach (ToolStripItem tItem in tItems)
             {
@@ -142,6 +143,57 @@ namespace TranslationKIT.Tests
                 Menu(m_tMain, sName).PerformClick();
             }
             Pump(20);
+        }
+
+        /// <summary>
+        /// Opens an index file with Browse and the file dialog.
+        /// </summary>
+        public void OpenIndex(string sIndex)
+        {
+            AnswerFile(sIndex);
+            Click("BtnSelectInitFile");
+        }
+
+        /// <summary>
+        /// Selects the translation of that name, alone, in the main window's list.
+        /// </summary>
+        public void Select(string sName)
+        {
+            ListView tList = Find<ListView>("LisTranslations");
+            tList.SelectedItems.Clear();
+            tList.Items.Cast<ListViewItem>().First(i => i.Text == sName).Selected = true;
+        }
+
+        /// <summary>
+        /// View > Options: ticks "tools menu" and clicks OK.
+        /// </summary>
+        public void EnableTools()
+        {
+            Answer<FrmOptions>(f =>
+            {
+                Find<CheckBox>(f, "ChkEnableTools").Checked = true;
+                Find<Button>(f, "BtnOK").PerformClick();
+            });
+            Click("MenOptions");
+            Assert.True(Menu(m_tMain, "MenTools").Visible);
+        }
+
+        /// <summary>
+        /// Every queued answer was given and no dialog opened without one.
+        /// </summary>
+        public void AssertAllAnswered()
+        {
+            Assert.True(AllAnswered);
+            Assert.Empty(m_slUnanswered);
+        }
+
+        /// <summary>
+        /// Raises a control's event as the mouse or keyboard does, for controls that have no
+        /// PerformClick (e.g. RaiseEvent(tList, "OnClick", EventArgs.Empty)).
+        /// </summary>
+        public static void RaiseEvent(Control tControl, string sMethod, EventArgs tArgs)
+        {
+            typeof(Control).GetMethod(sMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tControl, new object[] { tArgs });
         }
 
         public static IEnumerable<Control> AllControls(Control tParent)

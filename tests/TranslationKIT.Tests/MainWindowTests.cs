@@ -45,20 +45,5 @@ namespace TranslationKIT.Tests
                 Assert.True(tTop.Visible);
             }
         }
-
-        [Fact]
-        public void BrowseOpensAnIndexFile()
-        {
-            using (FormDriver tDriver = new FormDriver())
-            {
-                tDriver.Start();
-                string sIndex = tDriver.WriteDemoIndex();
-                tDriver.AnswerFile(sIndex);
-                tDriver.Click("BtnSelectInitFile");
-                Assert.True(tDriver.AllAnswered);
-                ListView tList = tDriver.Find<ListView>("LisTranslations");
-                Assert.Equal(3, tList.Items.Count);
-            }
-        }
     }
 }

@@ -19,20 +19,6 @@ namespace TranslationKIT.Tests
         private static T Get<T>(Form tForm, string sName) where T : Control => FormDriver.Find<T>(tForm, sName);
 
         /// <summary>
-        /// Opens the index through Browse and, if sName is given, that translation with Edit.
-        /// </summary>
-        private static void Open(FormDriver tDriver, string sIndex, string sName = null)
-        {
-            tDriver.AnswerFile(sIndex);
-            tDriver.Click("BtnSelectInitFile");
-            if (sName != null)
-            {
-                tDriver.Find<ListView>("LisTranslations").Items.Cast<ListViewItem>().First(i => i.Text == sName).Selected = true;
-                tDriver.Click("BtnEdit");
-            }
-        }
-
-        /// <summary>
         /// View > Options: tChange works on the dialog, then sButton closes it.
         /// </summary>
         private static void Options(FormDriver tDriver, Action<Form> tChange, string sButton)
@@ -43,12 +29,6 @@ namespace TranslationKIT.Tests
                 Get<Button>(f, sButton).PerformClick();
             });
             tDriver.Click("MenOptions");
-        }
-
-        private static void EnableTools(FormDriver tDriver)
-        {
-            Options(tDriver, f => Get<CheckBox>(f, "ChkEnableTools").Checked = true, "BtnOK");
-            Assert.True(FormDriver.Menu(tDriver.m_tMain, "MenTools").Visible);
         }
 
         [Fact]
@@ -86,8 +66,7 @@ namespace TranslationKIT.Tests
                 Assert.True(tTools.Visible);
                 Assert.Equal(iDark, tMain.BackColor.ToArgb());
                 Assert.Equal(SystemFonts.IconTitleFont.Size, tMain.Font.Size);
-                Assert.True(tDriver.AllAnswered);
-                Assert.Empty(tDriver.m_slUnanswered);
+                tDriver.AssertAllAnswered();
 
                 tDriver.Close();
                 string sOptions = File.ReadAllText(Path.Combine(tDriver.ConfigFolder, "Northwind", "TranslationKIT", ClassOptions.TRANSKIT_FILE));
@@ -107,15 +86,9 @@ namespace TranslationKIT.Tests
                     string sEditor = null;
                     Options(tSecond, f => sEditor = Get<TextBox>(f, "EdtExternalEditor").Text, "BtnCancel");
                     Assert.Equal("/opt/editor", sEditor);
-                    Assert.True(tSecond.AllAnswered);
-                    Assert.Empty(tSecond.m_slUnanswered);
+                    tSecond.AssertAllAnswered();
                 }
             }
-        }
-
-        private static IEnumerable<ToolStripItem> MenuItems(ToolStripItemCollection tItems)
-        {
-            return tItems.OfType<ToolStripMenuItem>().SelectMany(i => new ToolStripItem[] { i }.Concat(MenuItems(i.DropDownItems)));
         }
 
         /// <summary>
@@ -130,7 +103,7 @@ namespace TranslationKIT.Tests
                 int iEqual = sLine.IndexOf('=');
                 string sKey = sLine.Substring(0, iEqual).Replace("FrmTransKit.", "").Replace("BtnFullscreen", "MenFullscreen");
                 Control tControl = tMain.Controls.Find(sKey, true).FirstOrDefault();
-                ToolStripItem tItem = MenuItems(tMain.MainMenuStrip.Items).FirstOrDefault(i => i.Name == sKey);
+                ToolStripItem tItem = FormDriver.MenuItems(tMain.MainMenuStrip.Items).FirstOrDefault(i => i.Name == sKey);
                 if (tControl != null || tItem != null)
                 {
                     Assert.Equal(sKey + "=" + sLine.Substring(iEqual + 2, sLine.Length - iEqual - 3), sKey + "=" + (tControl != null ? tControl.Text : tItem.Text));
@@ -165,8 +138,7 @@ namespace TranslationKIT.Tests
                 List<string> slText = tDriver.AnswerMessage("BtnOK");
                 tDriver.Click("BtnEdit");
                 Assert.Equal(new[] { "Bitte wählen Sie eine Übersetzung aus" }, slText);
-                Assert.True(tDriver.AllAnswered);
-                Assert.Empty(tDriver.m_slUnanswered);
+                tDriver.AssertAllAnswered();
                 tDriver.Close();
 
                 using (FormDriver tSecond = new FormDriver(tDriver.ConfigFolder))
@@ -177,8 +149,7 @@ namespace TranslationKIT.Tests
                     PickLanguage(tSecond, "English");
                     Assert.Equal("File", tAgain.MainMenuStrip.Items[0].Text);
                     Assert.Equal("Browse", tSecond.Find<Button>("BtnSelectInitFile").Text);
-                    Assert.True(tSecond.AllAnswered);
-                    Assert.Empty(tSecond.m_slUnanswered);
+                    tSecond.AssertAllAnswered();
                 }
             }
         }
@@ -200,7 +171,9 @@ namespace TranslationKIT.Tests
                 string sFile = tDriver.Write("My Demo/Demo_DE.ini", "Hello=\"Hallo\"\r\n");
                 string sIndex = tDriver.Write("My Demo/Languages.ini", "DefaultLanguage=\"Deutsch\"\r\nLanguageName=\"Deutsch\"\r\nLanguageFile=\"Demo_DE.ini\"\r\n");
                 Options(tDriver, f => Get<TextBox>(f, "EdtExternalEditor").Text = sScript, "BtnOK");
-                Open(tDriver, sIndex, "Deutsch");
+                tDriver.OpenIndex(sIndex);
+                tDriver.Select("Deutsch");
+                tDriver.Click("BtnEdit");
 
                 tDriver.Click("MenEditExternal");
                 DateTime tEnd = DateTime.Now.AddSeconds(10);
@@ -209,8 +182,7 @@ namespace TranslationKIT.Tests
                     FormDriver.Pump(50);
                 }
                 Assert.Equal(sFile + "|", File.ReadAllText(sRecord));
-                Assert.True(tDriver.AllAnswered);
-                Assert.Empty(tDriver.m_slUnanswered);
+                tDriver.AssertAllAnswered();
             }
         }
 
@@ -230,7 +202,9 @@ namespace TranslationKIT.Tests
                 tDriver.Click("MenSend");
                 Assert.Equal(new[] { "Please select a translation" }, slText);
 
-                Open(tDriver, sIndex, "Deutsch");
+                tDriver.OpenIndex(sIndex);
+                tDriver.Select("Deutsch");
+                tDriver.Click("BtnEdit");
                 string[] saFiles = null;
                 tDriver.Answer<FrmSend>(f =>
                 {
@@ -239,8 +213,7 @@ namespace TranslationKIT.Tests
                 });
                 tDriver.Click("BtnSend");
                 Assert.Equal(new[] { tDriver.m_sFolder + "Demo/Demo_DE.ini", sIndex }, saFiles);
-                Assert.True(tDriver.AllAnswered);
-                Assert.Empty(tDriver.m_slUnanswered);
+                tDriver.AssertAllAnswered();
             }
         }
 
@@ -275,8 +248,7 @@ namespace TranslationKIT.Tests
                     tDriver.Click("MenInfo");
                     Assert.StartsWith("1. Introduction", sHelp);
                     Assert.Equal(13, iLinks);
-                    Assert.True(tDriver.AllAnswered);
-                    Assert.Empty(tDriver.m_slUnanswered);
+                    tDriver.AssertAllAnswered();
                 }
 
                 File.Delete(sLicense);
@@ -304,8 +276,8 @@ namespace TranslationKIT.Tests
                 tDriver.Write("Demo/Demo_FR.ini", "Hello=\"Bonjour\"\r\n");
                 string sIndex = tDriver.Write("Demo/Languages.ini", "DefaultLanguage=\"Français\"\r\n"
                     + "LanguageName=\"Français\"\r\nLanguageFile=\"Demo_FR.ini\"\r\n", s_tAnsi);
-                EnableTools(tDriver);
-                Open(tDriver, sIndex);
+                tDriver.EnableTools();
+                tDriver.OpenIndex(sIndex);
                 Assert.Equal("windows-1252", tDriver.Find<ComboBox>("CbbIniCharset").Text, true);
 
                 string sShown = null;
@@ -324,8 +296,7 @@ namespace TranslationKIT.Tests
                 byte[] baFile = File.ReadAllBytes(sIndex);
                 Assert.Equal(2, baFile.Count(b => b == 0xF1));
                 Assert.Equal((byte)'D', baFile[0]);
-                Assert.True(tDriver.AllAnswered);
-                Assert.Empty(tDriver.m_slUnanswered);
+                tDriver.AssertAllAnswered();
             }
         }
 
@@ -336,8 +307,8 @@ namespace TranslationKIT.Tests
             {
                 tDriver.Start();
                 string sIndex = tDriver.WriteDemoIndex();
-                EnableTools(tDriver);
-                Open(tDriver, sIndex);
+                tDriver.EnableTools();
+                tDriver.OpenIndex(sIndex);
 
                 string[] saFields = null;
                 string sClipboard = null;
@@ -357,8 +328,7 @@ namespace TranslationKIT.Tests
                     Get<Button>(f, "BtnOK").PerformClick();
                 });
                 tDriver.Click("MenEditTranslationIni");
-                Assert.True(tDriver.AllAnswered);
-                Assert.Empty(tDriver.m_slUnanswered);
+                tDriver.AssertAllAnswered();
 
                 byte[] baFile = File.ReadAllBytes(sIndex);
                 string sMd5 = BitConverter.ToString(MD5.Create().ComputeHash(baFile)).Replace("-", "");

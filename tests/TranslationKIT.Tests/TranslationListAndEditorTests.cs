@@ -79,8 +79,7 @@ namespace TranslationKIT.Tests
                 AnswerAdd(tDriver, "Italiano", "IT", slNewFile);
                 tDriver.Click("BtnAdd");
 
-                Assert.True(tDriver.AllAnswered);
-                Assert.Empty(tDriver.m_slUnanswered);
+                tDriver.AssertAllAnswered();
                 Assert.Equal(new[] { sNew }, slNewFile);
                 Assert.Equal(File.ReadAllBytes(tDriver.m_sFolder + "Demo/Demo_DE.ini"), File.ReadAllBytes(sNew));
                 Assert.Equal(new[] { "Italiano", sNew }, tList.Items[3].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(i => i.Text));
@@ -129,8 +128,7 @@ namespace TranslationKIT.Tests
                 Assert.Equal(DE_TEXT, tMemo.Text);
                 Assert.False(tMemo.ReadOnly);
 
-                Assert.True(tDriver.AllAnswered);
-                Assert.Empty(tDriver.m_slUnanswered);
+                tDriver.AssertAllAnswered();
                 Assert.Equal(3, tList.Items.Count);
                 Assert.Equal(sIndexText, File.ReadAllText(sIndex));
                 Assert.False(File.Exists(tDriver.m_sFolder + "Demo/Demo_XX.ini"));
@@ -148,8 +146,7 @@ namespace TranslationKIT.Tests
                 List<string> slTexts = tDriver.AnswerMessage("BtnYes");
                 tDriver.Click("BtnDelete");
 
-                Assert.True(tDriver.AllAnswered);
-                Assert.Empty(tDriver.m_slUnanswered);
+                tDriver.AssertAllAnswered();
                 Assert.Equal(new[] { "Sure to delete?" }, slTexts);
                 Assert.False(File.Exists(tDriver.m_sFolder + "Demo/Demo_FR.ini"));
                 Assert.Equal(new[] { "English", "Deutsch" }, tList.Items.Cast<ListViewItem>().Select(i => i.Text));
@@ -177,8 +174,7 @@ namespace TranslationKIT.Tests
                 List<string> slNo = tDriver.AnswerMessage("BtnNo");
                 tDriver.Click("BtnDelete");
 
-                Assert.True(tDriver.AllAnswered);
-                Assert.Empty(tDriver.m_slUnanswered);
+                tDriver.AssertAllAnswered();
                 Assert.Contains("not allowed", slEnglish.Single());
                 Assert.Contains("not allowed", slDeutsch.Single());
                 Assert.Equal(new[] { "Sure to delete?" }, slNo);
@@ -258,6 +254,12 @@ namespace TranslationKIT.Tests
                 tDriver.Click("PopCut");
                 Assert.Equal("=\"bonjour\"\r\n", tMemo.Text);
                 Assert.Equal("bonjour", Clipboard.GetText());
+
+                // Ctrl+Z in the editor undoes as the menu does; the quick clipboard edits above
+                // made one undo step
+                FormDriver.Pump(500);
+                FormDriver.RaiseEvent(tMemo, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Z));
+                Assert.Equal("heLLO=\"bonjour\"\r\n", tMemo.Text);
                 Assert.Empty(tDriver.m_slUnanswered);
             }
         }
@@ -347,8 +349,7 @@ namespace TranslationKIT.Tests
                 List<string> slTexts = tDriver.AnswerMessage("BtnOK");
                 FormDriver.Find<Button>(tFind, "BtnFindNext").PerformClick();
 
-                Assert.True(tDriver.AllAnswered);
-                Assert.Empty(tDriver.m_slUnanswered);
+                tDriver.AssertAllAnswered();
                 Assert.Equal(new[] { "Text not found: Adieu" }, slTexts);
                 Assert.Equal(EN_TEXT, tMemo.Text);
             }

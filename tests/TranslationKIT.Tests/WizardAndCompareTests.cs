@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -11,9 +9,6 @@ namespace TranslationKIT.Tests
 {
     public class WizardAndCompareTests
     {
-        // failed assertions of dialog answers, see Checked
-        private readonly List<Exception> m_tlErrors = new List<Exception>();
-
         // an options file as a former start with tools enabled left it
         private static void EnableTools(FormDriver tDriver)
         {
@@ -54,17 +49,11 @@ namespace TranslationKIT.Tests
             return "TkTest" + Guid.NewGuid().ToString("N").Substring(0, 8);
         }
 
-        // raises Click as a mouse click does (ListView has no PerformClick)
-        private static void RaiseClick(Control tControl)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tControl, new object[] { EventArgs.Empty });
-        }
-
         private static void ClickRow(ListView tList, string sText)
         {
             tList.SelectedItems.Clear();
             tList.Items.Cast<ListViewItem>().First(i => i.Text == sText).Selected = true;
-            RaiseClick(tList);
+            FormDriver.RaiseEvent(tList, "OnClick", EventArgs.Empty);
         }
 
         private static string[] Names(ListView tList)
@@ -82,57 +71,17 @@ namespace TranslationKIT.Tests
             return FormDriver.Find<TextBox>(tForm, sTextBox).Text;
         }
 
-        // an answer whose failed assertion closes the dialog and waits for Rethrow, instead of
-        // escaping into the dialog's message loop
-        private Action<T> Checked<T>(Action<T> tAction) where T : Form
-        {
-            return f =>
-            {
-                try
-                {
-                    tAction(f);
-                }
-                catch (Exception tEx)
-                {
-                    m_tlErrors.Add(tEx);
-                    f.Close();
-                }
-            };
-        }
-
-        private void Rethrow()
-        {
-            if (m_tlErrors.Count > 0)
-            {
-                ExceptionDispatchInfo.Capture(m_tlErrors[0]).Throw();
-            }
-        }
-
         // clicks the wizard's Add language after the current answer (so that the nested dialog
         // can be answered) and answers the add-language dialog
         private void AddLanguage(FormDriver tDriver, FrmWizard tWizard, string sName, string sSuffix)
         {
-            tDriver.Answer(Checked<FrmAddLanguage>(f =>
+            tDriver.Answer<FrmAddLanguage>(f =>
             {
                 FormDriver.Find<TextBox>(f, "EdtLanguageName").Text = sName;
                 FormDriver.Find<TextBox>(f, "EdtSuffix").Text = sSuffix;
                 Click(f, "BtnOK");
-            }));
-            tWizard.BeginInvoke(new Action(() => Click(tWizard, "BtnAddLanguage")));
-        }
-
-        // Browse as FormDriver.AnswerFile, but first into the Personal folder: Mono's dialog
-        // refuses every name while its current folder (~/Desktop by default) does not exist
-        private static void OpenIndex(FormDriver tDriver, string sIndex)
-        {
-            tDriver.Answer<Form>(f =>
-            {
-                RaiseClick(FormDriver.AllControls(f).First(c => c.GetType().Name == "PopupButton" && c.Text == "Personal"));
-                FormDriver.AllControls(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = sIndex;
-                FormDriver.AllControls(f).OfType<Button>().First(b => b.Text == "Open").PerformClick();
             });
-            tDriver.Click("BtnSelectInitFile");
-            Assert.Equal(sIndex, tDriver.Find<ComboBox>("CbbInitFile").Text);
+            tWizard.BeginInvoke(new Action(() => Click(tWizard, "BtnAddLanguage")));
         }
 
         // Mono's folder dialog is a tree whose nodes carry their paths as tags
@@ -173,7 +122,7 @@ namespace TranslationKIT.Tests
                     RegisterProgram(tDriver, sProgram);
                     tDriver.Start();
 
-                    tDriver.Answer(Checked<FrmWizard>(f =>
+                    tDriver.Answer<FrmWizard>(f =>
                     {
                         ListView tPrograms = FormDriver.Find<ListView>(f, "LisPrograms");
                         ListView tLanguages = FormDriver.Find<ListView>(f, "LisSourceLanguage");
@@ -208,9 +157,8 @@ namespace TranslationKIT.Tests
                         ClickRow(tLanguages, "Francais");
                         Assert.True(tFinish.Enabled);
                         tFinish.PerformClick();
-                    }));
+                    });
                     tDriver.Click("BtnWizard");
-                    Rethrow();
 
                     Assert.Equal(3, tDriver.Find<ListView>("LisTranslations").Items.Count);
                     Assert.Equal(sIndex, tDriver.Find<ComboBox>("CbbInitFile").Text);
@@ -219,17 +167,15 @@ namespace TranslationKIT.Tests
 
                     // the settings file the wizard found is the one Tools > Edit program settings opens
                     string sEditor = null;
-                    tDriver.Answer(Checked<FrmEditor>(f =>
+                    tDriver.Answer<FrmEditor>(f =>
                     {
                         sEditor = Text(f, "MemEditor");
                         Assert.EndsWith(sSettings, f.Text);
                         Click(f, "BtnClose");
-                    }));
+                    });
                     tDriver.Click("MenEditProgramSettings");
-                    Rethrow();
                     Assert.Equal("Setting=\"1\"\r\n", sEditor);
-                    Assert.True(tDriver.AllAnswered);
-                    Assert.Empty(tDriver.m_slUnanswered);
+                    tDriver.AssertAllAnswered();
                 }
             }
             finally
@@ -250,7 +196,7 @@ namespace TranslationKIT.Tests
                     RegisterProgram(tDriver, sProgram);
                     tDriver.Start();
 
-                    tDriver.Answer(Checked<FrmWizard>(f =>
+                    tDriver.Answer<FrmWizard>(f =>
                     {
                         Click(f, "BtnNext");
                         ClickRow(FormDriver.Find<ListView>(f, "LisPrograms"), sProgram);
@@ -259,21 +205,19 @@ namespace TranslationKIT.Tests
                         AddLanguage(tDriver, f, "Francais", "XX");
 
                         // an existing name selects that entry and the wizard stays open
-                        tDriver.Answer(Checked<FrmWizard>(w =>
+                        tDriver.Answer<FrmWizard>(w =>
                         {
                             ListView tLanguages = FormDriver.Find<ListView>(w, "LisSourceLanguage");
                             Assert.Equal(new[] { "Francais" }, tLanguages.SelectedItems.Cast<ListViewItem>().Select(i => i.Text));
                             Assert.False(File.Exists(tDriver.m_sFolder + "Demo/Demo_XX.ini"));
                             ClickRow(tLanguages, "English");
                             AddLanguage(tDriver, w, "Espanol", "ES");
-                        }));
-                    }));
+                        });
+                    });
                     tDriver.Click("BtnWizard");
                     FormDriver.Pump(1000);
-                    Rethrow();
 
-                    Assert.True(tDriver.AllAnswered);
-                    Assert.Empty(tDriver.m_slUnanswered);
+                    tDriver.AssertAllAnswered();
                     Assert.Equal("Hello=\"Hello\"\r\nBye=\"Bye\"\r\n", File.ReadAllText(tDriver.m_sFolder + "Demo/Demo_ES.ini"));
                     string sIndexText = File.ReadAllText(sIndex);
                     Assert.Contains("DefaultLanguage=\"Espanol\"", sIndexText);
@@ -301,14 +245,14 @@ namespace TranslationKIT.Tests
                 string sGerman = tDriver.Write("Demo/Demo_DE.ini", "Hello=\"Hallo\"\r\nFrmOptions.LblFont2=\"Schrift\"\r\nExtra=\"Mehr\"\r\n");
                 string sFrench = tDriver.m_sFolder + "Demo/Demo_FR.ini";
                 tDriver.Start();
-                OpenIndex(tDriver, sIndex);
+                tDriver.OpenIndex(sIndex);
                 ListView tList = tDriver.Find<ListView>("LisTranslations");
 
                 // two rows selected: the first against the second; Swap swaps the two boxes
                 tList.Items[0].Selected = true;
                 tList.Items[1].Selected = true;
                 string sResult = null;
-                tDriver.Answer(Checked<FrmCompare>(f =>
+                tDriver.Answer<FrmCompare>(f =>
                 {
                     Assert.Equal(sEnglish, Text(f, "EdtSourceFile"));
                     Assert.Equal(sGerman, Text(f, "EdtCompareFile"));
@@ -318,9 +262,8 @@ namespace TranslationKIT.Tests
                     Assert.Equal(sGerman, Text(f, "EdtSourceFile"));
                     Assert.Equal(sEnglish, Text(f, "EdtCompareFile"));
                     Click(f, "BtnOK");
-                }));
+                });
                 tDriver.Click("MenCompare");
-                Rethrow();
                 Assert.Contains("1) Hello -> 1 (OK)", sResult);
                 Assert.Contains("2) Bye -> (N/A)", sResult);
                 Assert.Contains("3) FrmOptions.LblFont -> (N/A)", sResult);
@@ -331,21 +274,19 @@ namespace TranslationKIT.Tests
                 // one row selected: against all others
                 tList.SelectedItems.Clear();
                 tList.Items[1].Selected = true;
-                tDriver.Answer(Checked<FrmCompare>(f =>
+                tDriver.Answer<FrmCompare>(f =>
                 {
                     Assert.Equal(new[] { sEnglish, sFrench }, FormDriver.Find<TextBox>(f, "EdtCompareFile").Lines);
                     Click(f, "BtnCompare");
                     sResult = Text(f, "EdtResult");
                     Click(f, "BtnOK");
-                }));
+                });
                 tDriver.Click("PopCompare");
-                Rethrow();
                 Assert.Contains("2) FrmOptions.LblFont2 -> (N/A)", sResult);
                 Assert.Contains("3) FrmOptions.LblFont -> (++)", sResult);
                 Assert.DoesNotContain("(OK)", sResult);
                 Assert.Contains("==> 2 N/A (" + sEnglish + " " + sFrench + " )", sResult);
-                Assert.True(tDriver.AllAnswered);
-                Assert.Empty(tDriver.m_slUnanswered);
+                tDriver.AssertAllAnswered();
             }
         }
 
@@ -364,21 +305,19 @@ namespace TranslationKIT.Tests
                     string sTarget = tDriver.m_sFolder + "Stick";
                     Directory.CreateDirectory(sTarget);
                     tDriver.Start();
-                    OpenIndex(tDriver, sIndex);
+                    tDriver.OpenIndex(sIndex);
 
-                    tDriver.Answer(Checked<Form>(f =>
+                    tDriver.Answer<Form>(f =>
                     {
                         TreeView tTree = FormDriver.AllControls(f).OfType<TreeView>().First();
                         tTree.SelectedNode = FindFolder(tTree.Nodes, sTarget);
                         FormDriver.AllControls(f).OfType<Button>().First(b => b.Text == "OK").PerformClick();
-                    }));
+                    });
                     tDriver.Click("MenCreatePortableProgram");
                     FormDriver.Pump(500);
-                    Rethrow();
 
                     // no failure message after a successful copy
-                    Assert.True(tDriver.AllAnswered);
-                    Assert.Empty(tDriver.m_slUnanswered);
+                    tDriver.AssertAllAnswered();
                     Assert.Equal(File.ReadAllText(sIndex), File.ReadAllText(sTarget + "/Demo/Languages.ini"));
                     Assert.True(File.Exists(sTarget + "/Demo/Demo_FR.ini"));
                     Assert.Equal("usage", File.ReadAllText(sTarget + "/Demo/Help/Usage.txt"));
