@@ -29,12 +29,6 @@ namespace TranslationKIT.Tests
             return tList;
         }
 
-        private static void Select(ListView tList, int iIndex)
-        {
-            tList.SelectedItems.Clear();
-            tList.Items[iIndex].Selected = true;
-        }
-
         private static void AnswerAdd(FormDriver tDriver, string sName, string sSuffix, List<string> slNewFile = null)
         {
             tDriver.Answer<FrmAddLanguage>(f =>
@@ -75,7 +69,7 @@ namespace TranslationKIT.Tests
                 ListView tList = OpenDemo(tDriver, out sIndex);
                 string sNew = tDriver.m_sFolder + "Demo/Demo_IT.ini";
                 List<string> slNewFile = new List<string>();
-                Select(tList, 1);
+                tDriver.Select("Deutsch");
                 AnswerAdd(tDriver, "Italiano", "IT", slNewFile);
                 tDriver.Click("BtnAdd");
 
@@ -102,7 +96,7 @@ namespace TranslationKIT.Tests
                 ListView tList = OpenDemo(tDriver, out sIndex);
                 string sIndexText = File.ReadAllText(sIndex);
                 TextBox tMemo = tDriver.Find<TextBox>("MemTranslation");
-                Select(tList, 2);
+                tDriver.Select("Francais");
 
                 // empty suffix: the failed message, nothing written
                 AnswerAdd(tDriver, "Italiano", "");
@@ -120,7 +114,7 @@ namespace TranslationKIT.Tests
                 Assert.Equal("", tMemo.Text);
 
                 // an existing name, Yes: that translation opens in the editor
-                Select(tList, 2);
+                tDriver.Select("Francais");
                 AnswerAdd(tDriver, "Deutsch", "XX");
                 List<string> slYes = tDriver.AnswerMessage("BtnYes");
                 tDriver.Click("PopAdd");
@@ -142,7 +136,7 @@ namespace TranslationKIT.Tests
             {
                 string sIndex;
                 ListView tList = OpenDemo(tDriver, out sIndex);
-                Select(tList, 2);
+                tDriver.Select("Francais");
                 List<string> slTexts = tDriver.AnswerMessage("BtnYes");
                 tDriver.Click("BtnDelete");
 
@@ -164,13 +158,13 @@ namespace TranslationKIT.Tests
                 string sIndex;
                 ListView tList = OpenDemo(tDriver, out sIndex);
                 string sIndexText = File.ReadAllText(sIndex);
-                Select(tList, 0);
+                tDriver.Select("English");
                 List<string> slEnglish = tDriver.AnswerMessage("BtnOK");
                 tDriver.Click("MenDeleteTranslation");
-                Select(tList, 1);
+                tDriver.Select("Deutsch");
                 List<string> slDeutsch = tDriver.AnswerMessage("BtnOK");
                 tDriver.Click("PopDelete");
-                Select(tList, 2);
+                tDriver.Select("Francais");
                 List<string> slNo = tDriver.AnswerMessage("BtnNo");
                 tDriver.Click("BtnDelete");
 
@@ -212,7 +206,7 @@ namespace TranslationKIT.Tests
                 string sIndex;
                 ListView tList = OpenDemo(tDriver, out sIndex);
                 TextBox tMemo = tDriver.Find<TextBox>("MemTranslation");
-                Select(tList, 2);
+                tDriver.Select("Francais");
                 tDriver.Click("BtnEdit");
                 Assert.Equal(FR_TEXT, tMemo.Text);
 
@@ -294,7 +288,7 @@ namespace TranslationKIT.Tests
                 string sIndex;
                 ListView tList = OpenDemo(tDriver, out sIndex);
                 TextBox tMemo = tDriver.Find<TextBox>("MemTranslation");
-                Select(tList, 0);
+                tDriver.Select("English");
                 tDriver.Click("BtnEdit");
                 Assert.Equal(EN_TEXT, tMemo.Text);
                 tMemo.Select(0, 0);
@@ -338,7 +332,7 @@ namespace TranslationKIT.Tests
                 string sIndex;
                 ListView tList = OpenDemo(tDriver, out sIndex);
                 TextBox tMemo = tDriver.Find<TextBox>("MemTranslation");
-                Select(tList, 0);
+                tDriver.Select("English");
                 tDriver.Click("BtnEdit");
 
                 tDriver.Click("PopFind");
