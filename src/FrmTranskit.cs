@@ -1010,10 +1010,11 @@ namespace TranslationKIT
         private void MemTranslation_KeyDown(object sender, KeyEventArgs e)
         {
             // MenUndo has no shortcut key, so Ctrl+Z in the editor is routed here to this class's
-            // own undo buffer.
+            // own undo buffer; the key is handled, so the TextBox does not undo once more.
             if (e.Control && e.KeyCode == Keys.Z)
             {
                 MenUndo_Click(sender, e);
+                e.SuppressKeyPress = true;
             }
         }
 

@@ -196,6 +196,30 @@ namespace TranslationKIT.Tests
             typeof(Control).GetMethod(sMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tControl, new object[] { tArgs });
         }
 
+        [System.Runtime.InteropServices.DllImport("libX11")]
+        private static extern IntPtr XOpenDisplay(IntPtr tName);
+
+        [System.Runtime.InteropServices.DllImport("libX11")]
+        private static extern int XSetInputFocus(IntPtr tDisplay, IntPtr tWindow, int iRevertTo, IntPtr tTime);
+
+        [System.Runtime.InteropServices.DllImport("libX11")]
+        private static extern int XCloseDisplay(IntPtr tDisplay);
+
+        /// <summary>
+        /// Types keys (SendKeys notation) into the focused control of the main window through the
+        /// real key path. Mono's SendKeys types into the window that has the X input focus, and
+        /// under Xvfb no window manager gives it, so the window gets it first, as a click would.
+        /// </summary>
+        public void SendKeys(string sKeys)
+        {
+            IntPtr tDisplay = XOpenDisplay(IntPtr.Zero);
+            XSetInputFocus(tDisplay, m_tMain.Handle, 2, IntPtr.Zero);
+            XCloseDisplay(tDisplay);
+            Pump(100);
+            System.Windows.Forms.SendKeys.SendWait(sKeys);
+            Pump(500);
+        }
+
         public static IEnumerable<Control> AllControls(Control tParent)
         {
             foreach (Control tControl in tParent.Controls)

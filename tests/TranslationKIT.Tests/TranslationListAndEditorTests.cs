@@ -249,10 +249,15 @@ namespace TranslationKIT.Tests
                 Assert.Equal("=\"bonjour\"\r\n", tMemo.Text);
                 Assert.Equal("bonjour", Clipboard.GetText());
 
-                // Ctrl+Z in the editor undoes as the menu does; the quick clipboard edits above
-                // made one undo step
+                // Ctrl+Z typed in the editor undoes as the menu does, one step a key; the quick
+                // clipboard edits above made one undo step
                 FormDriver.Pump(500);
-                FormDriver.RaiseEvent(tMemo, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Z));
+                tDriver.Click("MenSelectAll");
+                Edit(tDriver, "MenUppercase", "=\"BONJOUR\"\r\n");
+                tMemo.Focus();
+                tDriver.SendKeys("^z");
+                Assert.Equal("=\"bonjour\"\r\n", tMemo.Text);
+                tDriver.SendKeys("^z");
                 Assert.Equal("heLLO=\"bonjour\"\r\n", tMemo.Text);
                 Assert.Empty(tDriver.m_slUnanswered);
             }
