@@ -293,40 +293,33 @@ namespace TranslationKIT.Tests
         [Fact]
         public void CreatePortableProgramCopiesTheIndexFolderAndAddsTheStorageFile()
         {
+            // the storage file shipped beside the exe
             string sStorage = Path.Combine(Path.GetDirectoryName(typeof(FrmTranskit).Assembly.Location), ClassOptions.TRANSKIT_STORAGE_PORTABLE);
-            File.WriteAllText(sStorage, "Portable=\"1\"\r\n");
-            try
+            using (FormDriver tDriver = new FormDriver())
             {
-                using (FormDriver tDriver = new FormDriver())
+                EnableTools(tDriver);
+                string sIndex = tDriver.WriteDemoIndex();
+                tDriver.Write("Demo/Help/Usage.txt", "usage");
+                string sTarget = tDriver.m_sFolder + "Stick";
+                Directory.CreateDirectory(sTarget);
+                tDriver.Start();
+                tDriver.OpenIndex(sIndex);
+
+                tDriver.Answer<Form>(f =>
                 {
-                    EnableTools(tDriver);
-                    string sIndex = tDriver.WriteDemoIndex();
-                    tDriver.Write("Demo/Help/Usage.txt", "usage");
-                    string sTarget = tDriver.m_sFolder + "Stick";
-                    Directory.CreateDirectory(sTarget);
-                    tDriver.Start();
-                    tDriver.OpenIndex(sIndex);
+                    TreeView tTree = FormDriver.AllControls(f).OfType<TreeView>().First();
+                    tTree.SelectedNode = FindFolder(tTree.Nodes, sTarget);
+                    FormDriver.AllControls(f).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                });
+                tDriver.Click("MenCreatePortableProgram");
+                FormDriver.Pump(500);
 
-                    tDriver.Answer<Form>(f =>
-                    {
-                        TreeView tTree = FormDriver.AllControls(f).OfType<TreeView>().First();
-                        tTree.SelectedNode = FindFolder(tTree.Nodes, sTarget);
-                        FormDriver.AllControls(f).OfType<Button>().First(b => b.Text == "OK").PerformClick();
-                    });
-                    tDriver.Click("MenCreatePortableProgram");
-                    FormDriver.Pump(500);
-
-                    // no failure message after a successful copy
-                    tDriver.AssertAllAnswered();
-                    Assert.Equal(File.ReadAllText(sIndex), File.ReadAllText(sTarget + "/Demo/Languages.ini"));
-                    Assert.True(File.Exists(sTarget + "/Demo/Demo_FR.ini"));
-                    Assert.Equal("usage", File.ReadAllText(sTarget + "/Demo/Help/Usage.txt"));
-                    Assert.Equal("Portable=\"1\"\r\n", File.ReadAllText(sTarget + "/Demo/" + ClassOptions.TRANSKIT_STORAGE));
-                }
-            }
-            finally
-            {
-                File.Delete(sStorage);
+                // no failure message after a successful copy
+                tDriver.AssertAllAnswered();
+                Assert.Equal(File.ReadAllText(sIndex), File.ReadAllText(sTarget + "/Demo/Languages.ini"));
+                Assert.True(File.Exists(sTarget + "/Demo/Demo_FR.ini"));
+                Assert.Equal("usage", File.ReadAllText(sTarget + "/Demo/Help/Usage.txt"));
+                Assert.Equal(File.ReadAllBytes(sStorage), File.ReadAllBytes(sTarget + "/Demo/" + ClassOptions.TRANSKIT_STORAGE));
             }
         }
     }
