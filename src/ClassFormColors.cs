@@ -284,22 +284,22 @@ namespace TranslationKIT
                 }
                 if (curControl is MenuStrip)
                 {
-                    SetColorDefault(ColorType.Menu, curControl.ForeColor);
-                    SetColorDefault(ColorType.MenuFont, curControl.BackColor);
+                    SetColorDefault(ColorType.Menu, curControl.BackColor);
+                    SetColorDefault(ColorType.MenuFont, curControl.ForeColor);
                 }
                 if (curControl is Button)
                 {
-                    SetColorDefault(ColorType.Button, curControl.ForeColor);
-                    SetColorDefault(ColorType.ButtonFont, curControl.BackColor);
+                    SetColorDefault(ColorType.Button, curControl.BackColor);
+                    SetColorDefault(ColorType.ButtonFont, curControl.ForeColor);
                 }
                 if (curControl is ToolBar)
                 {
-                    SetColorDefault(ColorType.Toolbar, curControl.ForeColor);
-                    SetColorDefault(ColorType.ToolbarFont, curControl.BackColor);
+                    SetColorDefault(ColorType.Toolbar, curControl.BackColor);
+                    SetColorDefault(ColorType.ToolbarFont, curControl.ForeColor);
                 }
                 if (curControl is Panel)
                 {
-                    SetColorDefault(ColorType.Panel, curControl.ForeColor);
+                    SetColorDefault(ColorType.Panel, curControl.BackColor);
                 }
             }
         }
@@ -546,7 +546,7 @@ namespace TranslationKIT
                         // ForeColor is left as it is.
                         if (((Form)tControl).MainMenuStrip == null)
                         {
-                            tControl.ForeColor = GetColor(ColorType.MenuFont);
+                            tControl.ForeColor = GetColor(ColorType.FormFont);
                         }
                         tControl.BackColor = GetColor(ColorType.Form);
                     }

@@ -127,6 +127,7 @@ namespace TranslationKIT
             catch (Exception e)
             {
                 string sError = e.Message;
+                if (fsFileStream != null) fsFileStream.Close();
             }
 
             return baOutputBytes;

@@ -159,7 +159,7 @@ namespace TranslationKIT
       // First copy the data from the container to a string
       s = SaveToString();
 
-      // Only an IOException is turned into a false result here.
+      // An IOException or a denied access is turned into a false result here.
       try
       {
         // File.WriteAllText without an encoding writes UTF-8 without a byte order mark.
@@ -175,6 +175,10 @@ namespace TranslationKIT
         }
       }
       catch (IOException)
+      {
+        bOK = false;
+      }
+      catch (UnauthorizedAccessException)
       {
         bOK = false;
       }
@@ -1156,12 +1160,9 @@ namespace TranslationKIT
       // Copy Start
       sStart = m_sXMLData.Substring(0, iStart);
 
-      // Extract linefeed, maybe there are none
-      if ((iEnd + CINIT_LINEFEED.Length) <= m_sXMLData.Length)
-      {
-        // set linefeed pointer forward
-        iEnd = iEnd + CINIT_LINEFEED.Length;
-      }
+      // Extract linefeed, maybe there are none, or only a LF
+      if ((iEnd < m_sXMLData.Length) && (m_sXMLData[iEnd] == '\r')) iEnd++;
+      if ((iEnd < m_sXMLData.Length) && (m_sXMLData[iEnd] == '\n')) iEnd++;
 
       // Copy end
       iLaenge = m_sXMLData.Length - iEnd;

@@ -401,9 +401,9 @@ namespace TranslationKIT
             try
             {
                 // The destination takes this table's column count, wider or narrower, and keeps
-                // its row count for now. The count is raised by this table's rows only after the
-                // data is appended.
-                tDestTable.RedefineTable(GetColumns(), tDestTable.GetRows());
+                // its row count for now, none when it is uninitiated. The count is raised by this
+                // table's rows only after the data is appended.
+                tDestTable.RedefineTable(GetColumns(), Math.Max(tDestTable.GetRows(), 0));
                 m_tData.AppendTo(tDestTable.m_tData);
                 tDestTable.m_iRowCount += GetRows();
                 tDestTable.m_bModified = true;
@@ -1170,12 +1170,14 @@ namespace TranslationKIT
                     iBeginPos = iEndPos + TAB_CSVLINEFEED.Length;
                 }
                 // A quoted value also skips its closing quote here, because iEndPos was left on
-                // that quote rather than on the separator.
+                // that quote rather than on the separator. At a line end, where iEndPos is on the quote
+                // and not past the "\r", it steps once more.
                 if (m_bCSVExtended)
                 {
                     if (bInsideQuoteMarks)
                     {
                         iBeginPos = iBeginPos + m_sCSVQuoteMark.Length;
+                        if (bEndOfLine) iBeginPos = iBeginPos + TAB_CSVLINEFEED.Length;
                     }
                 }
                 if (!bEndOfLine)
@@ -1193,7 +1195,8 @@ namespace TranslationKIT
                 {
                     iCol = 0;
                     iRow++;
-                    AddRows(1);
+                    // A quoted value that ends the last line adds no row.
+                    if (iBeginPos < iLength) AddRows(1);
                     bEndOfLine = false;
                 }
 
@@ -1211,8 +1214,10 @@ namespace TranslationKIT
                         if (bInsideQuoteMarks && iEndPos > 0)
                         {
                             // For a quoted value the line break search restarts at the value's
-                            // end, so a line break inside the quotes does not end the row.
+                            // end, so a line break inside the quotes does not end the row. One
+                            // right after the closing quote makes it the last value of its line.
                             iNextLinePos = sContent.IndexOf(TAB_CSVLINEFEED, iEndPos);
+                            if (iNextLinePos == iEndPos + m_sCSVQuoteMark.Length) bEndOfLine = true;
                         }
                     }
                 }
@@ -1295,7 +1300,7 @@ namespace TranslationKIT
                     iQuoteMarkPos = iQuoteMarkPos + m_sCSVQuoteMark.Length;
                     // Walks forward and flips the inside/outside state at each quote mark. A
                     // doubled quote flips it twice and so leaves it unchanged. The value ends at
-                    // the first separator met while outside quotes. Example with ; and ": in
+                    // the first separator or line break met while outside quotes. Example with ; and ": in
                     // "a;b";c the ; at index 2 is inside the quotes and the one at index 5 is
                     // outside, so iBeginPos becomes 1 and iEndPos 4, and the value read is a;b.
                     for (int i = iQuoteMarkPos; i < sContent.Length; i++)
@@ -1305,7 +1310,7 @@ namespace TranslationKIT
                             bInsideFromQuoteMark = !bInsideFromQuoteMark;
                             i += m_sCSVQuoteMark.Length - 1;
                         }
-                        else if(sContent.IndexOf(m_sCSVSeparator, i, m_sCSVSeparator.Length) == i)
+                        else if(sContent.IndexOf(m_sCSVSeparator, i, m_sCSVSeparator.Length) == i || sContent.IndexOf(TAB_CSVLINEFEED, i, TAB_CSVLINEFEED.Length) == i)
                         {
                             if (!bInsideFromQuoteMark)
                             {
@@ -2270,7 +2275,7 @@ namespace TranslationKIT
         public int SetValueAsLargeFile(int iColumn, int iRow, String sFileName)
         {
             System.Text.StringBuilder buffer = new System.Text.StringBuilder();
-            System.IO.FileStream stm;
+            System.IO.FileStream stm = null;
             long lFileLength = -1;
             
             long lBlockLength;
@@ -2326,6 +2331,7 @@ namespace TranslationKIT
             }
             catch (Exception)
             {
+                if (stm != null) stm.Close();
                 return -1;
             }
             return (int)lFileLength;
@@ -2348,7 +2354,7 @@ namespace TranslationKIT
         {
             System.Text.StringBuilder buffer = new System.Text.StringBuilder();
             String s;
-            System.IO.FileStream stm;
+            System.IO.FileStream stm = null;
             long lFileLength = -1;
 
             long lBlockLength;
@@ -2395,6 +2401,7 @@ namespace TranslationKIT
             }
             catch (Exception)
             {
+                if (stm != null) stm.Close();
                 return -1;
             }
             return (int)lFileLength;
@@ -2820,7 +2827,7 @@ namespace TranslationKIT
         ///-----------------------------------------------------------------------------
         public Boolean GetValueAsLargeFile(int iColumn, int iRow, String sFileName)
         {
-            System.IO.FileStream stm;
+            System.IO.FileStream stm = null;
             string s = "";
             String sHexValue;
             byte[] baData = new byte[TAB_LARGEFILE_BLOCK];
@@ -2870,6 +2877,7 @@ namespace TranslationKIT
             }
             catch (Exception)
             {
+                if (stm != null) stm.Close();
                 return false;
             }
             return true;
@@ -2898,7 +2906,7 @@ namespace TranslationKIT
         ///-----------------------------------------------------------------------------
         public Boolean GetValueAsLargeFileBase64(int iColumn, int iRow, String sFileName)
         {
-            System.IO.FileStream stm;
+            System.IO.FileStream stm = null;
             String s = "";
             byte[] baData;
 
@@ -2950,6 +2958,7 @@ namespace TranslationKIT
             }
             catch (Exception)
             {
+                if (stm != null) stm.Close();
                 return false;
             }
             return true;

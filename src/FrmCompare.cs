@@ -108,9 +108,9 @@ namespace TranslationKIT
 								sText = "";
 								for (int j=0; j<sCompareContent.Length; j++)
 								{
-									// A key counts as present if a compare line holds it with its =",
-									// so a key that begins with another key is not taken for it.
-									if (sCompareContent[j].Contains(sSourceElements[0] + "=\""))
+									// A key counts as present if a compare line starts with it and its =",
+									// so a key inside another key or inside a value is not taken for it.
+									if (sCompareContent[j].StartsWith(sSourceElements[0] + "=\""))
 									{
 										bFound = true;
 										if (bSingle)
@@ -141,7 +141,7 @@ namespace TranslationKIT
 								sText = "";
 								for (int j=0; j<sSourceContent.Length; j++)
 								{
-									if (sSourceContent[j].Contains(sCompareElements[0] + "=\""))
+									if (sSourceContent[j].StartsWith(sCompareElements[0] + "=\""))
 									{
 										bFound = true;
 										break;

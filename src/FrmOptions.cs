@@ -76,6 +76,9 @@ namespace TranslationKIT
 
 		private bool m_bDefaultColorReset;
 
+		// The editor font shown here; the shared options get it only in StoreOptions.
+		private Font m_tFont2;
+
 		/// <summary>
 		/// Works on a copy of the shared form colours, so recolouring here only previews on this
 		/// dialog until StoreOptions writes the swatch colours back.
@@ -195,7 +198,7 @@ namespace TranslationKIT
 		{
 			if (FodFont2.ShowDialog() == DialogResult.OK)
 			{
-				m_tOptions.m_tFont2 = FodFont2.Font;
+				m_tFont2 = FodFont2.Font;
 				BtnFont2.Text = FodFont2.Font.Name;
 				m_bUseFontSettings = true;
 			}
@@ -205,9 +208,9 @@ namespace TranslationKIT
 		{
 			// The default editor font is the icon title font size plus 2, so a 9 pt system font
 			// gives 11 pt.
-			m_tOptions.m_tFont2 = new Font(ClassOptions.TRANSKIT_EDITOR_FONT, SystemFonts.IconTitleFont.Size + 2f);
-			FodFont2.Font = m_tOptions.m_tFont2;
-			BtnFont2.Text = m_tOptions.m_tFont2.Name;
+			m_tFont2 = new Font(ClassOptions.TRANSKIT_EDITOR_FONT, SystemFonts.IconTitleFont.Size + 2f);
+			FodFont2.Font = m_tFont2;
+			BtnFont2.Text = m_tFont2.Name;
 			m_bUseFontSettings = false;
 		}
 
@@ -229,6 +232,7 @@ namespace TranslationKIT
 			PnlColorPanel.BackColor = m_tOptions.m_tFormColors.GetColor(ClassFormColors.ColorType.Panel);
 			BtnFont.Text = Font.Name;
 			FodFont.Font = Font;
+			m_tFont2 = m_tOptions.m_tFont2;
 			BtnFont2.Text = m_tOptions.m_tFont2.Name;
 			FodFont2.Font = m_tOptions.m_tFont2;
 		}
@@ -254,10 +258,10 @@ namespace TranslationKIT
 			m_tOptions.m_bUseFontSettings = m_bUseFontSettings;
 			m_tOptions.m_sFontName = Font.Name;
 			m_tOptions.m_fFontSize = Font.Size;
-			// FodFont2 is kept in step by both the pick and the reset handlers, so it holds the
+			// m_tFont2 is kept in step by both the pick and the reset handlers, so it holds the
 			// current editor font.
-			m_tOptions.m_sFontName2 = FodFont2.Font.Name;
-			m_tOptions.m_fFontSize2 = FodFont2.Font.Size;
+			m_tOptions.m_sFontName2 = m_tFont2.Name;
+			m_tOptions.m_fFontSize2 = m_tFont2.Size;
 			// Rebuilt from name and size only, so any style such as bold comes back as regular.
 			m_tOptions.m_tFont2 = new Font(m_tOptions.m_sFontName2, m_tOptions.m_fFontSize2);
 		}

@@ -1363,10 +1363,12 @@ namespace TranslationKIT
             LisTranslations.Items[iIndexList].Remove();
             CbbDefaultLanguage.Items.RemoveAt(iIndexCombo);
 
-            // The editor is emptied and locked, whichever translation it showed.
+            // The editor is emptied and locked, whichever translation it showed, and Save has no
+            // file left to write.
             MemTranslation.Text = "";
             m_tUndoText.ClearAll();
             m_tOptions.m_bModified = false;
+            m_tOptions.m_sAppCurrentTranslationIniFile = "";
             MemTranslation.ReadOnly = true;
             MemTranslation.BackColor = m_tOptions.m_tFormColors.GetColor(ClassFormColors.ColorType.Form);
 

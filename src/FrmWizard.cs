@@ -434,12 +434,12 @@ namespace TranslationKIT
         {
             string sCharsetInternal = m_tOptions.GetCharsetNameFromComboBox(CbbCharset);
 
-            // sCharsetInternal was read above, before this switch, so this pass still decodes with
-            // the previous charset. The "utf-8" setting applies to the next Reload and to
+            // A UTF-8 byte order mark switches the charset for this pass, the next Reload and
             // AddTranslation.
             if (m_tOptions.IsFileUTF8(m_sAppLanguagesIniFile))
             {
                 CbbCharset.Text = "utf-8";
+                sCharsetInternal = m_tOptions.GetCharsetNameFromComboBox(CbbCharset);
             }
 
             LisSourceLanguage.Items.Clear();

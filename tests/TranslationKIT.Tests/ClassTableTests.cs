@@ -147,6 +147,12 @@ namespace TranslationKIT.Tests
             Assert.Equal("r2", tDest.GetValue(0, 3));
             tDest.RedefineTable(3, tDest.GetRows());
             Assert.True(tDest.SetValue(2, 3, "x"));
+
+            // into a table that holds nothing yet
+            tDest = new ClassTable("utf-8");
+            Assert.True(tTable.AppendToTable(tDest));
+            Assert.Equal(3, tDest.GetRows());
+            Assert.Equal("r2", tDest.GetValue(0, 2));
         }
 
         [Fact]
@@ -228,8 +234,10 @@ namespace TranslationKIT.Tests
         public void Csv_RoundTripsQuotedValues()
         {
             ClassTable tTable = NewSample();
+            // a quoted value that ends its line
+            tTable.SetValue(2, 0, "x;y");
             string sText = tTable.SaveToCSVString();
-            Assert.Equal("Hello;\"ä;\"\"q\"\"\";\r\n42;x y;end\r\n", sText);
+            Assert.Equal("Hello;\"ä;\"\"q\"\"\";\"x;y\"\r\n42;x y;end\r\n", sText);
             ClassTable tLoaded = new ClassTable("utf-8");
             Assert.True(tLoaded.LoadFromCSVString(sText));
             for (int iRow = 0; iRow < tTable.GetRows(); iRow++)

@@ -290,6 +290,13 @@ namespace TranslationKIT.Tests
                 // the reloaded text counts as unchanged: no prompt on the next reload
                 tDriver.Click("BtnReloadTranslation");
                 tDriver.AssertAllAnswered();
+
+                // reloading the index empties the editor, which Save then writes nowhere
+                tDriver.Click("BtnReload");
+                tDriver.AnswerMessage("BtnOK");
+                tDriver.Click("BtnSave");
+                tDriver.AssertAllAnswered();
+                Assert.Equal("Hello=\"Servus\"\r\n", File.ReadAllText(sFile));
             }
         }
 

@@ -38,7 +38,7 @@ namespace TranslationKIT.Tests
             {
                 // a font of its own, which the font reset gives up
                 tDriver.Write("config/Northwind/TranslationKIT/" + ClassOptions.TRANSKIT_FILE,
-                    "UseFontSettings=\"1\"\r\nFontName=\"Courier New\"\r\nFontSize=\"14\"\r\n");
+                    "UseFontSettings=\"1\"\r\nFontName=\"Courier New\"\r\nFontSize=\"14\"\r\nFontName2=\"Courier New\"\r\nFontSize2=\"15\"\r\n");
                 FrmTranskit tMain = tDriver.Start();
                 ToolStripMenuItem tTools = FormDriver.Menu(tMain, "MenTools");
                 int iLight = tMain.BackColor.ToArgb();
@@ -55,17 +55,24 @@ namespace TranslationKIT.Tests
                     Get<Button>(f, "BtnColorsReset").PerformClick();
                     Get<Button>(f, "BtnColorsReset").PerformClick();
                     Assert.Equal(iDark, Get<Panel>(f, "PnlColorForm").BackColor.ToArgb());
+                    // the dialog, with no menu, takes the light form text of the dark colours
+                    Assert.Equal(Color.White.ToArgb(), f.ForeColor.ToArgb());
                     Get<Button>(f, "BtnFontReset").PerformClick();
+                    Get<Button>(f, "BtnFontReset2").PerformClick();
                 };
                 Options(tDriver, tChange, "BtnCancel");
                 Assert.False(tTools.Visible);
                 Assert.Equal(iLight, tMain.BackColor.ToArgb());
                 Assert.Equal(14f, tMain.Font.Size);
+                // nor does an OK after it bring the cancelled editor font
+                Options(tDriver, f => { }, "BtnOK");
+                Assert.Equal(15f, tDriver.Find<TextBox>("MemTranslation").Font.Size);
 
                 Options(tDriver, tChange, "BtnOK");
                 Assert.True(tTools.Visible);
                 Assert.Equal(iDark, tMain.BackColor.ToArgb());
                 Assert.Equal(SystemFonts.IconTitleFont.Size, tMain.Font.Size);
+                Assert.Equal(SystemFonts.IconTitleFont.Size + 2f, tDriver.Find<TextBox>("MemTranslation").Font.Size);
                 tDriver.AssertAllAnswered();
 
                 tDriver.Close();

@@ -137,11 +137,16 @@ namespace TranslationKIT.Tests
                 string sIndex;
                 ListView tList = OpenDemo(tDriver, out sIndex);
                 tDriver.Select("Francais");
+                tDriver.Click("BtnEdit");
                 List<string> slTexts = tDriver.AnswerMessage("BtnYes");
                 tDriver.Click("BtnDelete");
+                // the emptied editor is no translation to save any more
+                List<string> slSave = tDriver.AnswerMessage("BtnOK");
+                tDriver.Click("BtnSave");
 
                 tDriver.AssertAllAnswered();
                 Assert.Equal(new[] { "Sure to delete?" }, slTexts);
+                Assert.Single(slSave);
                 Assert.False(File.Exists(tDriver.m_sFolder + "Demo/Demo_FR.ini"));
                 Assert.Equal(new[] { "English", "Deutsch" }, tList.Items.Cast<ListViewItem>().Select(i => i.Text));
                 Assert.Equal("DefaultLanguage=\"Deutsch\"\r\n"
