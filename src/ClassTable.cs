@@ -1170,8 +1170,8 @@ namespace TranslationKIT
                     iBeginPos = iEndPos + TAB_CSVLINEFEED.Length;
                 }
                 // A quoted value also skips its closing quote here, because iEndPos was left on
-                // that quote rather than on the separator. At a line end, where iEndPos is on the quote
-                // and not past the "\r", it steps once more.
+                // that quote rather than on the separator. At a line end, where iEndPos is on the
+                // quote and not past the "\r", it steps once more.
                 if (m_bCSVExtended)
                 {
                     if (bInsideQuoteMarks)
@@ -1300,9 +1300,10 @@ namespace TranslationKIT
                     iQuoteMarkPos = iQuoteMarkPos + m_sCSVQuoteMark.Length;
                     // Walks forward and flips the inside/outside state at each quote mark. A
                     // doubled quote flips it twice and so leaves it unchanged. The value ends at
-                    // the first separator or line break met while outside quotes. Example with ; and ": in
-                    // "a;b";c the ; at index 2 is inside the quotes and the one at index 5 is
-                    // outside, so iBeginPos becomes 1 and iEndPos 4, and the value read is a;b.
+                    // the first separator or line break met while outside quotes. Example with ;
+                    // and ": in "a;b";c the ; at index 2 is inside the quotes and the one at index
+                    // 5 is outside, so iBeginPos becomes 1 and iEndPos 4, and the value read is
+                    // a;b.
                     for (int i = iQuoteMarkPos; i < sContent.Length; i++)
                     {
                         if(sContent.IndexOf(m_sCSVQuoteMark, i, m_sCSVQuoteMark.Length) == i)

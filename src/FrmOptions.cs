@@ -233,8 +233,8 @@ namespace TranslationKIT
 			BtnFont.Text = Font.Name;
 			FodFont.Font = Font;
 			m_tFont2 = m_tOptions.m_tFont2;
-			BtnFont2.Text = m_tOptions.m_tFont2.Name;
-			FodFont2.Font = m_tOptions.m_tFont2;
+			BtnFont2.Text = m_tFont2.Name;
+			FodFont2.Font = m_tFont2;
 		}
 
 		/// <summary>

@@ -432,15 +432,17 @@ namespace TranslationKIT
         /// </summary>
         private bool ScanLanguages()
         {
-            string sCharsetInternal = m_tOptions.GetCharsetNameFromComboBox(CbbCharset);
+            string sCharsetInternal;
 
             // A UTF-8 byte order mark switches the charset for this pass, the next Reload and
             // AddTranslation.
             if (m_tOptions.IsFileUTF8(m_sAppLanguagesIniFile))
             {
                 CbbCharset.Text = "utf-8";
-                sCharsetInternal = m_tOptions.GetCharsetNameFromComboBox(CbbCharset);
             }
+
+            // Read after the switch above, so this pass decodes with it.
+            sCharsetInternal = m_tOptions.GetCharsetNameFromComboBox(CbbCharset);
 
             LisSourceLanguage.Items.Clear();
             foreach (KeyValuePair<string, string> tPair in m_tOptions.GetAllTranslations(m_sAppLanguagesIniFile, sCharsetInternal))
