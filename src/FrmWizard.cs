@@ -14,7 +14,7 @@ namespace TranslationKIT
         /// </summary>
         private ClassInit m_tLanguage;
         private ClassOptions m_tOptions;
-        private ClassFormColors m_tFormPosition;
+        private ClassFormColors m_tFormColors;
 
         private string m_sMStepThreeText            = "";
         private string m_sMLoadFailed               = "";
@@ -39,9 +39,9 @@ namespace TranslationKIT
 
             // A copy, so adding this form's button panel does not change the shared colour
             // settings.
-            m_tFormPosition = m_tOptions.m_tFormColors.CreateCopy();
-            m_tFormPosition.AddButtonPanel(PnlButtons);
-            m_tFormPosition.AssignColorsToForm(this);
+            m_tFormColors = m_tOptions.m_tFormColors.CreateCopy();
+            m_tFormColors.AddButtonPanel(PnlButtons);
+            m_tFormColors.AssignColorsToForm(this);
 
             this.Font = tFont;
             PnlStepOne.Font = tFont;
@@ -157,17 +157,17 @@ namespace TranslationKIT
                 // Columns 3 and 4 are the language file and settings file, in the order
                 // ScanPrograms adds the subitems: name, version, install dir, language file,
                 // settings file. Reordering those adds breaks these indices.
-                string m_sLanguagesFile = LisPrograms.SelectedItems[0].SubItems[3].Text;
-                if (File.Exists(m_sLanguagesFile))
+                string sLanguagesFile = LisPrograms.SelectedItems[0].SubItems[3].Text;
+                if (File.Exists(sLanguagesFile))
                 {
-                    m_sAppLanguagesIniFile = m_sLanguagesFile;
+                    m_sAppLanguagesIniFile = sLanguagesFile;
                     m_sAppName = LisPrograms.SelectedItems[0].Text;
                     LblStepThreeInfo.Text = m_sMStepThreeText + " [ " + m_sAppName + " ] ";
 
-                    string m_sSettingsFile = LisPrograms.SelectedItems[0].SubItems[4].Text;
-                    if (File.Exists(m_sSettingsFile))
+                    string sSettingsFile = LisPrograms.SelectedItems[0].SubItems[4].Text;
+                    if (File.Exists(sSettingsFile))
                     {
-                        m_sAppSettingsFile = m_sSettingsFile;
+                        m_sAppSettingsFile = sSettingsFile;
                     }
                     else
                     {
@@ -192,15 +192,15 @@ namespace TranslationKIT
 
         private void PopDeleteConfiguration_Click(object sender, EventArgs e)
         {
-            string m_sUninstExe = m_tOptions.m_sHomeBase + ClassOptions.TRANSKIT_PATHSEPARATOR + ClassOptions.TRANSKIT_UNINST_EXE;
+            string sUninstExe = m_tOptions.m_sHomeBase + ClassOptions.TRANSKIT_PATHSEPARATOR + ClassOptions.TRANSKIT_UNINST_EXE;
             if (LisPrograms.SelectedItems.Count > 0)
             {
-                string m_sName = LisPrograms.SelectedItems[0].Text;
+                string sName = LisPrograms.SelectedItems[0].Text;
                 try
                 {
                     // Quotes are stripped so the name stays one quoted argument. A failure to
                     // start the program is ignored.
-                    System.Diagnostics.Process.Start(m_sUninstExe, "\"" + m_sName.Replace("\"", "") + "\"");
+                    System.Diagnostics.Process.Start(sUninstExe, "\"" + sName.Replace("\"", "") + "\"");
                 }
                 catch (Exception)
                 {
@@ -221,10 +221,10 @@ namespace TranslationKIT
 
         private void BtnReload_Click(object sender, EventArgs e)
         {
-            FrmMessageBox m_tMsgBox = new FrmMessageBox(this.Font, m_tLanguage, m_tOptions);
+            FrmMessageBox tFrmMessageBox = new FrmMessageBox(this.Font, m_tLanguage, m_tOptions);
             if (!ScanLanguages())
             {
-                m_tMsgBox.DoMessageBox(m_sMLoadFailed, FrmMessageBox.MessageBoxType.MBT_ERROR);
+                tFrmMessageBox.DoMessageBox(m_sMLoadFailed, FrmMessageBox.MessageBoxType.MBT_ERROR);
             }
         }
 
@@ -234,10 +234,10 @@ namespace TranslationKIT
             BtnFinish.Enabled = false;
             if (LisSourceLanguage.SelectedItems.Count > 0)
             {
-                string m_sTransFile = LisSourceLanguage.SelectedItems[0].SubItems[1].Text;
-                if (File.Exists(m_sTransFile))
+                string sTransFile = LisSourceLanguage.SelectedItems[0].SubItems[ClassOptions.TRANSKIT_COL_FILE].Text;
+                if (File.Exists(sTransFile))
                 {
-                    m_sAppCurrentTranslationIniFile = m_sTransFile;
+                    m_sAppCurrentTranslationIniFile = sTransFile;
                     BtnFinish.Enabled = true;
                 }
             }
@@ -247,10 +247,10 @@ namespace TranslationKIT
         {
             if (LisSourceLanguage.SelectedItems.Count > 0)
             {
-                string m_sLanguage = LisSourceLanguage.SelectedItems[0].SubItems[1].Text;
-                if (File.Exists(m_sLanguage))
+                string sTransFile = LisSourceLanguage.SelectedItems[0].SubItems[ClassOptions.TRANSKIT_COL_FILE].Text;
+                if (File.Exists(sTransFile))
                 {
-                    m_sAppCurrentTranslationIniFile = m_sLanguage;
+                    m_sAppCurrentTranslationIniFile = sTransFile;
                     BtnFinish_Click(sender, e);
                     this.DialogResult = DialogResult.OK;
                     this.Close();
@@ -260,16 +260,16 @@ namespace TranslationKIT
 
         private void BtnAddLanguage_Click(object sender, EventArgs e)
         {
-            FrmMessageBox m_tMsgBox = new FrmMessageBox(this.Font, m_tLanguage, m_tOptions);
-            FrmAddLanguage m_tAddLanguage = new FrmAddLanguage(this.Font, m_tLanguage, m_tOptions);
-            string m_sLanguage;
-            string m_sFile;
-            string m_sSource;
-            string m_sSuffix;
+            FrmMessageBox tFrmMessageBox = new FrmMessageBox(this.Font, m_tLanguage, m_tOptions);
+            FrmAddLanguage tFrmAddLanguage = new FrmAddLanguage(this.Font, m_tLanguage, m_tOptions);
+            string sLanguage;
+            string sFile;
+            string sSource;
+            string sSuffix;
 
-            string m_sCharsetInternal = m_tOptions.GetCharsetNameFromComboBox(CbbCharset);
+            string sCharset = m_tOptions.GetCharsetNameFromComboBox(CbbCharset);
 
-            bool m_bIsDefaultUtf8 = true;
+            bool bIsDefaultUtf8 = true;
 
             // With nothing selected, the first language is used as the source. An empty list ends
             // here without a message.
@@ -285,47 +285,47 @@ namespace TranslationKIT
                 }
             }
 
-            m_sSource = LisSourceLanguage.SelectedItems[0].SubItems[ClassOptions.TRANSKIT_COL_FILE].Text;
+            sSource = LisSourceLanguage.SelectedItems[0].SubItems[ClassOptions.TRANSKIT_COL_FILE].Text;
 
             if (CbbCharset.Text == ClassOptions.TRANSKIT_ENCODING_UTF8)
             {
-                m_bIsDefaultUtf8 = true;
-                m_tAddLanguage.SetFixedUtf8Charset();
+                bIsDefaultUtf8 = true;
+                tFrmAddLanguage.SetFixedUtf8Charset();
             }
             else
             {
-                m_bIsDefaultUtf8 = false;
+                bIsDefaultUtf8 = false;
             }
 
-            m_tAddLanguage.SetSources(m_sSource, m_tOptions.m_sAppTranslationBaseName);
-            if (m_tAddLanguage.ShowDialog() == DialogResult.OK)
+            tFrmAddLanguage.SetSources(sSource, m_tOptions.m_sAppTranslationBaseName);
+            if (tFrmAddLanguage.ShowDialog() == DialogResult.OK)
             {
                 // Any empty field cancels silently.
-                if ((m_tAddLanguage.GetLanguageName() == "") || (m_tAddLanguage.GetFilenameSuffix() == "") || (m_tAddLanguage.GetCharset() == ""))
+                if ((tFrmAddLanguage.GetLanguageName() == "") || (tFrmAddLanguage.GetFilenameSuffix() == "") || (tFrmAddLanguage.GetCharset() == ""))
                 {
                     return;
                 }
 
-                m_sLanguage = m_tAddLanguage.GetLanguageName();
-                m_sSuffix = m_tAddLanguage.GetFilenameSuffix();
-                if (!m_bIsDefaultUtf8)
+                sLanguage = tFrmAddLanguage.GetLanguageName();
+                sSuffix = tFrmAddLanguage.GetFilenameSuffix();
+                if (!bIsDefaultUtf8)
                 {
-                    // The name is converted into the internal charset so it compares equal to list
-                    // entries, which are decoded with that charset. With UTF-8 the dialog's
+                    // The name is converted into the index file's charset so it compares equal to
+                    // list entries, which are decoded with that charset. With UTF-8 the dialog's
                     // charset is fixed and no conversion is needed.
-                    m_sLanguage = m_tOptions.EncodeString(m_sLanguage, m_tAddLanguage.GetCharset(), m_sCharsetInternal);
+                    sLanguage = m_tOptions.EncodeString(sLanguage, tFrmAddLanguage.GetCharset(), sCharset);
                 }
 
                 // An existing translation is only selected, by matching name or file name. Nothing
                 // is copied and the wizard stays open.
-                if (m_tOptions.IsTranslationExisting(m_sLanguage, m_sSuffix, m_sCharsetInternal))
+                if (m_tOptions.IsTranslationExisting(sLanguage, sSuffix, sCharset))
                 {
                     // language exists so select it
                     LisSourceLanguage.SelectedItems.Clear();
-                    m_sFile = m_tOptions.GetCompleteNameNoPath(m_sSuffix);
+                    sFile = m_tOptions.GetCompleteNameNoPath(sSuffix);
                     for (int i = 0; i < LisSourceLanguage.Items.Count; i++)
                     {
-                        if ((LisSourceLanguage.Items[i].SubItems[ClassOptions.TRANSKIT_COL_NAME].Text == m_sLanguage) || (LisSourceLanguage.Items[i].SubItems[ClassOptions.TRANSKIT_COL_FILE].Text == m_sFile))
+                        if ((LisSourceLanguage.Items[i].SubItems[ClassOptions.TRANSKIT_COL_NAME].Text == sLanguage) || (LisSourceLanguage.Items[i].SubItems[ClassOptions.TRANSKIT_COL_FILE].Text == sFile))
                         {
                             LisSourceLanguage.Items[i].Selected = true;
                         }
@@ -334,11 +334,11 @@ namespace TranslationKIT
                 }
                 // This must happen before AddTranslation, which reads the combo box to load the
                 // source and to write the languages file.
-                CbbCharset.Text = m_tAddLanguage.GetCharset();
+                CbbCharset.Text = tFrmAddLanguage.GetCharset();
 
-                if (!AddTranslation(m_sLanguage, m_sSuffix, m_sSource))
+                if (!AddTranslation(sLanguage, sSuffix, sSource))
                 {
-                    m_tMsgBox.DoMessageBox(m_sMSaveFailed, FrmMessageBox.MessageBoxType.MBT_ERROR);
+                    tFrmMessageBox.DoMessageBox(m_sMSaveFailed, FrmMessageBox.MessageBoxType.MBT_ERROR);
                     return;
                 }
 
@@ -358,27 +358,27 @@ namespace TranslationKIT
         /// </summary>
         private void ScanPrograms()
         {
-            ClassInit               initLanguages;
+            ClassInit               tInit;
             string[]                asDirList;
 
-            initLanguages = new ClassInit(false, m_tOptions.m_sCharsetInternal);
+            tInit = new ClassInit(false, m_tOptions.m_sCharsetInternal);
 
-            string m_sAppDir        = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-            string m_sAppDirLocal   = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-            string m_sAppDirRoaming = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            string sAppDir          = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+            string sAppDirLocal     = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            string sAppDirRoaming   = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             // Cleared first so Refresh and Back do not duplicate rows. If the scan fails below,
             // the list stays empty.
             LisPrograms.Items.Clear();
 
             // Load common
-            m_sAppDir           += ClassOptions.TRANSKIT_PATHSEPARATOR + ClassOptions.ALTERNATE_PATH;
-            m_sAppDirLocal      += ClassOptions.TRANSKIT_PATHSEPARATOR + ClassOptions.ALTERNATE_PATH;
-            m_sAppDirRoaming    += ClassOptions.TRANSKIT_PATHSEPARATOR + ClassOptions.ALTERNATE_PATH;
+            sAppDir             += ClassOptions.TRANSKIT_PATHSEPARATOR + ClassOptions.ALTERNATE_PATH;
+            sAppDirLocal        += ClassOptions.TRANSKIT_PATHSEPARATOR + ClassOptions.ALTERNATE_PATH;
+            sAppDirRoaming      += ClassOptions.TRANSKIT_PATHSEPARATOR + ClassOptions.ALTERNATE_PATH;
             try
             {
-                if (Directory.Exists(m_sAppDir))
+                if (Directory.Exists(sAppDir))
                 {
-                    asDirList = Directory.GetDirectories(m_sAppDir);
+                    asDirList = Directory.GetDirectories(sAppDir);
                 }
                 else
                 {
@@ -389,17 +389,17 @@ namespace TranslationKIT
             {
                 return;
             }
-            for (int sDirNo = 0; sDirNo < asDirList.Length; sDirNo++)
+            for (int iDirNo = 0; iDirNo < asDirList.Length; iDirNo++)
             {
-                string m_sInfoFile  = asDirList[sDirNo] + ClassOptions.TRANSKIT_PATHSEPARATOR + ClassOptions.TRANSKIT_INFO;
+                string sInfoFile    = asDirList[iDirNo] + ClassOptions.TRANSKIT_PATHSEPARATOR + ClassOptions.TRANSKIT_INFO;
                 // One ClassInit is reused for every directory; each load replaces the previous
                 // values. Missing keys read as "".
-                if (File.Exists(m_sInfoFile) && initLanguages.LoadFromFile(m_sInfoFile, true))
+                if (File.Exists(sInfoFile) && tInit.LoadFromFile(sInfoFile, true))
                 {
-                    string sAppInstallDir   = initLanguages.EntryGetString(ClassOptions.TRANSKIT_INFO_INSTALLDIR,   "");
-                    string sLanguageFile    = initLanguages.EntryGetString(ClassOptions.TRANSKIT_INFO_LANGUAGEFILE, "");
-                    string sIniFile         = initLanguages.EntryGetString(ClassOptions.TRANSKIT_INFO_INIFILE,      "");
-                    string sAppName         = Path.GetFileName(asDirList[sDirNo]);
+                    string sAppInstallDir   = tInit.EntryGetString(ClassOptions.TRANSKIT_INFO_INSTALLDIR,   "");
+                    string sLanguageFile    = tInit.EntryGetString(ClassOptions.TRANSKIT_INFO_LANGUAGEFILE, "");
+                    string sIniFile         = tInit.EntryGetString(ClassOptions.TRANSKIT_INFO_INIFILE,      "");
+                    string sAppName         = Path.GetFileName(asDirList[iDirNo]);
                     // The two values are joined with no separator, so the install dir entry has to
                     // end with one (or the file entry start with one) for the path to resolve.
                     sLanguageFile = sAppInstallDir + sLanguageFile; // build full language file path
@@ -409,14 +409,14 @@ namespace TranslationKIT
                         // The local settings file is preferred. If it is missing, the roaming path
                         // is stored even when that file does not exist either; LisPrograms_Click
                         // then blanks it after its own existence check.
-                        string sLocalSettingsFile = m_sAppDirLocal   + ClassOptions.TRANSKIT_PATHSEPARATOR + sAppName + ClassOptions.TRANSKIT_PATHSEPARATOR + sIniFile;
+                        string sLocalSettingsFile = sAppDirLocal   + ClassOptions.TRANSKIT_PATHSEPARATOR + sAppName + ClassOptions.TRANSKIT_PATHSEPARATOR + sIniFile;
                         if (!File.Exists(sLocalSettingsFile))
                         {
-                            sLocalSettingsFile = m_sAppDirRoaming  + ClassOptions.TRANSKIT_PATHSEPARATOR + sAppName + ClassOptions.TRANSKIT_PATHSEPARATOR + sIniFile;
+                            sLocalSettingsFile = sAppDirRoaming  + ClassOptions.TRANSKIT_PATHSEPARATOR + sAppName + ClassOptions.TRANSKIT_PATHSEPARATOR + sIniFile;
                         }
 
                         ListViewItem item = LisPrograms.Items.Add(sAppName);
-                        item.SubItems.Add(initLanguages.EntryGetString(ClassOptions.TRANSKIT_INFO_VERSION, ""));
+                        item.SubItems.Add(tInit.EntryGetString(ClassOptions.TRANSKIT_INFO_VERSION, ""));
                         item.SubItems.Add(sAppInstallDir);
                         item.SubItems.Add(sLanguageFile);
                         item.SubItems.Add(sLocalSettingsFile);
@@ -432,20 +432,20 @@ namespace TranslationKIT
         /// </summary>
         private bool ScanLanguages()
         {
-            string sCharsetInternal;
+            string sCharset;
 
             // A UTF-8 byte order mark switches the charset for this pass, the next Reload and
             // AddTranslation.
             if (m_tOptions.IsFileUTF8(m_sAppLanguagesIniFile))
             {
-                CbbCharset.Text = "utf-8";
+                CbbCharset.Text = ClassOptions.TRANSKIT_ENCODING_UTF8;
             }
 
             // Read after the switch above, so this pass decodes with it.
-            sCharsetInternal = m_tOptions.GetCharsetNameFromComboBox(CbbCharset);
+            sCharset = m_tOptions.GetCharsetNameFromComboBox(CbbCharset);
 
             LisSourceLanguage.Items.Clear();
-            foreach (KeyValuePair<string, string> tPair in m_tOptions.GetAllTranslations(m_sAppLanguagesIniFile, sCharsetInternal))
+            foreach (KeyValuePair<string, string> tPair in m_tOptions.GetAllTranslations(m_sAppLanguagesIniFile, sCharset))
             {
                 // A "?" in a name is taken as a failed charset conversion. The whole list is
                 // dropped so no half-decoded entries stay selectable, and a name that really
@@ -469,9 +469,9 @@ namespace TranslationKIT
         /// </summary>
         public bool AddTranslation(string sLanguageName, string sFileNameSuffix, string sSourceFile)
         {
-            List<KeyValuePair<string, string>> Languages;
+            List<KeyValuePair<string, string>> tTranslationList;
             string sText = "";
-            string sCharsetInternal = m_tOptions.GetCharsetNameFromComboBox(CbbCharset);
+            string sCharset = m_tOptions.GetCharsetNameFromComboBox(CbbCharset);
 
             if ((sLanguageName == "") || (sFileNameSuffix == "") || (sSourceFile == "") || !File.Exists(sSourceFile))
             {
@@ -480,11 +480,11 @@ namespace TranslationKIT
 
             // Example: base name "lang_" with suffix "de" gives "lang_de" followed by
             // LANGUAGE_EXTENSION.
-            string m_sNewTransFile = m_tOptions.m_sAppTranslationBaseName + sFileNameSuffix + ClassOptions.LANGUAGE_EXTENSION;
+            string sNewTransFile = m_tOptions.m_sAppTranslationBaseName + sFileNameSuffix + ClassOptions.LANGUAGE_EXTENSION;
 
             // The source must be readable in the chosen charset before anything is copied. A
             // failure here leaves no new file.
-            if (!m_tOptions.LoadStringFromFileEncoded(sSourceFile, sCharsetInternal, ref sText))
+            if (!m_tOptions.LoadStringFromFileEncoded(sSourceFile, sCharset, ref sText))
             {
                 return false;
             }
@@ -492,7 +492,7 @@ namespace TranslationKIT
             try
             {
                 // Overwrites any existing file with the same name.
-                File.Copy(sSourceFile, m_sNewTransFile, true);
+                File.Copy(sSourceFile, sNewTransFile, true);
             }
             catch (Exception)
             {
@@ -501,12 +501,12 @@ namespace TranslationKIT
 
             // The new entry goes into the list before ListViewToList, so the saved languages file
             // includes it.
-            LisSourceLanguage.Items.Add(sLanguageName).SubItems.Add(m_sNewTransFile);
-            m_sAppCurrentTranslationIniFile = m_sNewTransFile;
-            m_tOptions.m_sAppCurrentTranslationIniFile = m_sNewTransFile;
+            LisSourceLanguage.Items.Add(sLanguageName).SubItems.Add(sNewTransFile);
+            m_sAppCurrentTranslationIniFile = sNewTransFile;
+            m_tOptions.m_sAppCurrentTranslationIniFile = sNewTransFile;
 
-            Languages = m_tOptions.ListViewToList(LisSourceLanguage);
-            if (!m_tOptions.SaveLanguagesIniFile(m_sAppLanguagesIniFile, sLanguageName, sCharsetInternal, Languages))
+            tTranslationList = m_tOptions.ListViewToList(LisSourceLanguage);
+            if (!m_tOptions.SaveLanguagesIniFile(m_sAppLanguagesIniFile, sLanguageName, sCharset, tTranslationList))
             {
                 return false;
             }
