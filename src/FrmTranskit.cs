@@ -689,7 +689,7 @@ namespace TranslationKIT
                 {
                     // The row whose file column equals the wizard's current translation is
                     // selected and opened. Only the first match is used.
-                    if (LisTranslations.Items[ix].SubItems[1].Text == m_tOptions.m_sAppCurrentTranslationIniFile)
+                    if (LisTranslations.Items[ix].SubItems[ClassOptions.TRANSKIT_COL_FILE].Text == m_tOptions.m_sAppCurrentTranslationIniFile)
                     {
                         // set findings as selected
                         LisTranslations.Items[ix].Selected = true;
@@ -707,8 +707,6 @@ namespace TranslationKIT
 
         private void BtnReload_Click(object sender, EventArgs e)
         {
-            FrmMessageBox tFrmMessageBox = new FrmMessageBox(Font, m_tLanguage, m_tOptions);
-            
             // no files yet -> select!
             if (CbbInitFile.Text == "")
             {
@@ -1112,7 +1110,7 @@ namespace TranslationKIT
             // detect informations if this a UTF-8 file using the BOM bytes
             if (m_tOptions.IsFileUTF8(sLanguagesIniFile))
             {
-                CbbIniCharset.Text = "utf-8";
+                CbbIniCharset.Text = ClassOptions.TRANSKIT_ENCODING_UTF8;
             }
 
             // The charset is read after the auto-detect and BOM checks above set CbbIniCharset, so
@@ -1150,10 +1148,10 @@ namespace TranslationKIT
             }
 
             // loop through all my new recommendations
-            foreach (KeyValuePair<string, string> tNFile in m_tOptions.GetAllTranslations(sLanguagesIniFile, sCharset))
+            foreach (KeyValuePair<string, string> tPair in m_tOptions.GetAllTranslations(sLanguagesIniFile, sCharset))
             {
                 // error loading file
-                if (tNFile.Key.Contains("?"))
+                if (tPair.Key.Contains("?"))
                 {
                     // A key containing '?' marks a read error. The list is emptied so that the
                     // check below reports failure.
@@ -1162,21 +1160,21 @@ namespace TranslationKIT
                 }
 
                 // add this node to list       
-                LisTranslations.Items.Add(tNFile.Key).SubItems.Add(tNFile.Value);
+                LisTranslations.Items.Add(tPair.Key).SubItems.Add(tPair.Value);
 
                 // store data        
-                CbbDefaultLanguage.Items.Add(tNFile.Key);
+                CbbDefaultLanguage.Items.Add(tPair.Key);
 
                 // Index 0 is the placeholder added after clearing. Once the file itself lists
                 // TRANSKIT_DEF_LANGUAGE the placeholder would be a duplicate, so it is removed.
-                if (tNFile.Key == ClassOptions.TRANSKIT_DEF_LANGUAGE)
+                if (tPair.Key == ClassOptions.TRANSKIT_DEF_LANGUAGE)
                 {
                     // we don't need the default language anymore
                     CbbDefaultLanguage.Items.RemoveAt(0);
                 }
 
                 // this language is the selected default language
-                if (tNFile.Key == m_tOptions.m_sAppDefaultLanguage)
+                if (tPair.Key == m_tOptions.m_sAppDefaultLanguage)
                 {
                     // set as selected
                     CbbDefaultLanguage.SelectedIndex = CbbDefaultLanguage.Items.Count - 1;
