@@ -15,8 +15,6 @@ namespace TranslationKIT
         {
             InitializeComponent();
 
-            Font fntDialog = new Font(tFont.Name, this.Font.Size, tFont.Style);
-
             m_tLanguage = tLanguage;
             m_tOptions = tOptions;
 
@@ -166,8 +164,7 @@ namespace TranslationKIT
             // just does nothing.
             try
             {
-                string tempLink = (string)((LinkLabel)sender).Tag;
-                m_tOptions.StartProcess(tempLink);
+                m_tOptions.StartProcess((string)((LinkLabel)sender).Tag);
             }
             catch (Exception)
             {

@@ -86,7 +86,7 @@ namespace TranslationKIT
 		public FrmOptions(Font tFont, ClassInit tLanguage, ref ClassOptions tOptions)
 		{
 			InitializeComponent();
-			base.Font = tFont;
+			Font = tFont;
 			PnlBackground.Font = tFont;
 			m_tLanguage = tLanguage;
 			m_tOptions = tOptions;
@@ -158,7 +158,6 @@ namespace TranslationKIT
 				m_tTempFormColors.ResetDefaultColorsDark();
 				m_tTempFormColors.ResetColors();
 			}
-			m_tTempFormColors.ResetColors();
 			// The swatches must follow the preset because StoreOptions saves the swatch colours,
 			// not the temporary colour set.
 			PnlColorEditFont.BackColor = m_tTempFormColors.GetColor(ClassFormColors.ColorType.EditFont);
@@ -175,9 +174,9 @@ namespace TranslationKIT
 		{
 			if (FodFont.ShowDialog() == DialogResult.OK)
 			{
-				base.Font = FodFont.Font;
-				PnlBackground.Font = base.Font;
-				BtnFont.Text = base.Font.Name;
+				Font = FodFont.Font;
+				PnlBackground.Font = Font;
+				BtnFont.Text = Font.Name;
 				m_bUseFontSettings = true;
 			}
 		}
@@ -186,7 +185,7 @@ namespace TranslationKIT
 		{
 			// Resetting the main font falls back to the system icon title font and clears the font
 			// flag.
-			base.Font = SystemFonts.IconTitleFont;
+			Font = SystemFonts.IconTitleFont;
 			PnlBackground.Font = Font;
 			// Keeps the dialog in step so reopening it starts from the reset font.
 			FodFont.Font = Font;
