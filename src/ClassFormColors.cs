@@ -96,7 +96,7 @@ namespace TranslationKIT
         /// These lists stay null until InitFormColors runs, so every constructor must call it
         /// first. The two custom color lists are parallel and share indices.
         /// </summary>
-        private List<String> m_slCutomColorNames = null;
+        private List<String> m_slCustomColorNames = null;
         private List<Color> m_tlCustomColors = null;
         private List<Control> m_tlExcludedControls = null;
         private List<Control> m_tlButtonPanels = null;
@@ -193,7 +193,7 @@ namespace TranslationKIT
 
         public void CopyColorsTo(ref ClassFormColors tDest)
         {
-            for (Int32 a1 = 0; a1 < Enum.GetNames(typeof(ColorType)).Length; a1++)
+            for (Int32 a1 = 0; a1 < CFC_COLORCOUNT; a1++)
             {
                 tDest.SetColor((ColorType)a1, m_taColors[a1]);
                 tDest.SetColorDefault((ColorType)a1, m_taColorDefaults[a1]);
@@ -201,9 +201,9 @@ namespace TranslationKIT
             // Clearing first leaves the destination with exactly the source's custom colors, in
             // the same order.
             tDest.ClearCustomColors();
-            for (Int32 a1 = 0; a1 < m_slCutomColorNames.Count; a1++)
+            for (Int32 a1 = 0; a1 < m_slCustomColorNames.Count; a1++)
             {
-                tDest.SetCustomColor(m_slCutomColorNames[a1], m_tlCustomColors[a1]);
+                tDest.SetCustomColor(m_slCustomColorNames[a1], m_tlCustomColors[a1]);
             }
         }
 
@@ -306,7 +306,7 @@ namespace TranslationKIT
 
         public void ClearCustomColors()
         {
-            m_slCutomColorNames = new List<string>();
+            m_slCustomColorNames = new List<string>();
             m_tlCustomColors = new List<Color>();
         }
 
@@ -316,31 +316,30 @@ namespace TranslationKIT
         /// </summary>
         public Boolean SetCustomColor(string sColorName, Color tColor)
         {
-            Int32 tColorNameIndex = -1;
+            Int32 iColorNameIndex = -1;
             try
             {
-                for (Int32 a1 = 0; a1 < m_slCutomColorNames.Count; a1++)
+                for (Int32 a1 = 0; a1 < m_slCustomColorNames.Count; a1++)
                 {
-                    if (m_slCutomColorNames[a1] == sColorName)
+                    if (m_slCustomColorNames[a1] == sColorName)
                     {
-                        tColorNameIndex = a1;
+                        iColorNameIndex = a1;
                         break;
                     }
                 }
-                if (tColorNameIndex == -1)
+                if (iColorNameIndex == -1)
                 {
-                    m_slCutomColorNames.Add(sColorName);
+                    m_slCustomColorNames.Add(sColorName);
                     m_tlCustomColors.Add(tColor);
                 }
                 else
                 {
-                    m_tlCustomColors[tColorNameIndex] = tColor;
+                    m_tlCustomColors[iColorNameIndex] = tColor;
                 }
                 return true;
             }
-            catch (Exception e1)
+            catch (Exception)
             {
-                e1.ToString();
                 return false;
             }
         }
@@ -349,9 +348,9 @@ namespace TranslationKIT
         {
             // An unknown name yields SystemColors.ControlText, not Color.Empty.
             Color tColorResult = CFC_CONTROLFONT_COLOR_DEF;
-            for (Int32 a1 = 0; a1 < m_slCutomColorNames.Count; a1++)
+            for (Int32 a1 = 0; a1 < m_slCustomColorNames.Count; a1++)
             {
-                if (m_slCutomColorNames[a1] == sColorName)
+                if (m_slCustomColorNames[a1] == sColorName)
                 {
                     tColorResult = m_tlCustomColors[a1];
                     break;
@@ -378,10 +377,10 @@ namespace TranslationKIT
                 // -12961222, and FromArgb restores it with alpha 255.
                 SetColor(tColorType, Color.FromArgb(tInit.EntryGetInt("Color" + (Enum.GetNames(typeof(ColorType)))[a1], GetColor(tColorType).ToArgb())));
             }
-            for (Int32 a1 = 0; a1 < m_slCutomColorNames.Count; a1++)
+            for (Int32 a1 = 0; a1 < m_slCustomColorNames.Count; a1++)
             {
-                Color tColor = Color.FromArgb(tInit.EntryGetInt("ColorCustom" + m_slCutomColorNames[a1], m_tlCustomColors[a1].ToArgb()));
-                SetCustomColor(m_slCutomColorNames[a1], tColor);
+                Color tColor = Color.FromArgb(tInit.EntryGetInt("ColorCustom" + m_slCustomColorNames[a1], m_tlCustomColors[a1].ToArgb()));
+                SetCustomColor(m_slCustomColorNames[a1], tColor);
             }
             // There is no range check. A stored value outside 0..4 is later handled by the final
             // else in SetButtonColors, like NoStyleBackgroundColor.
@@ -398,9 +397,9 @@ namespace TranslationKIT
                 ColorType tColorType = (ColorType)a1;
                 tInit.EntryAddInt("Color" + (Enum.GetNames(typeof(ColorType)))[a1], GetColor(tColorType).ToArgb());
             }
-            for (Int32 a1 = 0; a1 < m_slCutomColorNames.Count; a1++)
+            for (Int32 a1 = 0; a1 < m_slCustomColorNames.Count; a1++)
             {
-                tInit.EntryAddInt("ColorCustom" + m_slCutomColorNames[a1], m_tlCustomColors[a1].ToArgb());
+                tInit.EntryAddInt("ColorCustom" + m_slCustomColorNames[a1], m_tlCustomColors[a1].ToArgb());
             }
             tInit.EntryAddInt("ColorButtonMode", (Int32)m_tButtonMode);
         }
@@ -553,9 +552,8 @@ namespace TranslationKIT
                 }
                 return true;
             }
-            catch (Exception e1)
+            catch (Exception)
             {
-                e1.ToString();
                 return false;
             }
         }

@@ -75,9 +75,8 @@ namespace TranslationKIT
                     baOutputBytes = tSHA512.ComputeHash(baStringBytes);
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string sError = e.Message;
             }
 
             return baOutputBytes;
@@ -124,9 +123,8 @@ namespace TranslationKIT
                 }
                 fsFileStream.Close();
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string sError = e.Message;
                 if (fsFileStream != null) fsFileStream.Close();
             }
 
@@ -143,9 +141,8 @@ namespace TranslationKIT
             {
                 return Encoding.UTF8.GetBytes(sString);
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string sError = e.Message;
                 return new byte[0];
             }
         }
@@ -171,9 +168,8 @@ namespace TranslationKIT
             {
                 return File.OpenRead(sFileName);
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string sError = e.Message;
                 return null;
             }
         }

@@ -47,7 +47,7 @@ namespace TranslationKIT
 
         public bool LockUndo { get; set; }
 
-        List<TextUndoEntry> m_slUndoBuffer;
+        List<TextUndoEntry> m_tlUndoBuffer;
         int m_iPosition;
         int m_iMaxUndo;
 
@@ -69,7 +69,7 @@ namespace TranslationKIT
         {
             m_tTextBox = tTextBox;
             m_iMaxUndo = iMaxUndo;
-            m_slUndoBuffer = new List<TextUndoEntry>();
+            m_tlUndoBuffer = new List<TextUndoEntry>();
             m_iPosition = UNDOTEXT_POS_START;
             // Seeds entry 0 with empty text at caret 0, and undo never moves below this entry.
             AddUndo("", 0);
@@ -91,7 +91,7 @@ namespace TranslationKIT
         /// </summary>
         public void ClearAll()
         {
-            m_slUndoBuffer.Clear();
+            m_tlUndoBuffer.Clear();
             m_iPosition = UNDOTEXT_POS_START;
         }
 
@@ -128,27 +128,27 @@ namespace TranslationKIT
             // buffer is changed by one call at a time.
             LockUndo = true;
             m_iPosition++;
-            if (m_iPosition == m_slUndoBuffer.Count)
+            if (m_iPosition == m_tlUndoBuffer.Count)
             {
-                m_slUndoBuffer.Add(new TextUndoEntry(sText, iSelectionStart));
+                m_tlUndoBuffer.Add(new TextUndoEntry(sText, iSelectionStart));
             }
             else
             {
                 // After undo steps, recording overwrites the entry at the new position and drops
                 // all later entries, ending redo. Example: with 5 entries at position 2, the call
                 // overwrites entry 3, removes entry 4 and leaves 4 entries.
-                m_slUndoBuffer[m_iPosition].Text = sText;
-                m_slUndoBuffer[m_iPosition].SelectionStart = iSelectionStart;
+                m_tlUndoBuffer[m_iPosition].Text = sText;
+                m_tlUndoBuffer[m_iPosition].SelectionStart = iSelectionStart;
 
-                m_slUndoBuffer.RemoveRange(m_iPosition + 1, m_slUndoBuffer.Count - m_iPosition - 1);
+                m_tlUndoBuffer.RemoveRange(m_iPosition + 1, m_tlUndoBuffer.Count - m_iPosition - 1);
             }
             /* check the limits */
-            if ((m_iMaxUndo > 0) && (m_slUndoBuffer.Count > m_iMaxUndo))
+            if ((m_iMaxUndo > 0) && (m_tlUndoBuffer.Count > m_iMaxUndo))
             {
                 // Drops the oldest entry and moves the position back so it still points at the
                 // snapshot just written. With the limit 1024, the 1025th entry ends up at index
                 // 1023.
-                m_slUndoBuffer.RemoveAt(0);
+                m_tlUndoBuffer.RemoveAt(0);
                 m_iPosition--;
             }
             LockUndo = false;
@@ -186,7 +186,7 @@ namespace TranslationKIT
             sText = "";
             iSelectionStart = 0;
             // Position 0 is the seeded entry, so undo stops there and returns false with "" and 0.
-            if (m_slUndoBuffer.Count == 0 || m_iPosition == 0)
+            if (m_tlUndoBuffer.Count == 0 || m_iPosition == 0)
                 bValue = false;
             if (bValue)
             {
@@ -199,10 +199,10 @@ namespace TranslationKIT
             }
             if (bValue)
             {
-                if (m_iPosition > (m_slUndoBuffer.Count - 1))
-                    m_iPosition = (m_slUndoBuffer.Count - 1);
-                sText = m_slUndoBuffer[m_iPosition].Text;
-                iSelectionStart = m_slUndoBuffer[m_iPosition].SelectionStart;
+                if (m_iPosition > (m_tlUndoBuffer.Count - 1))
+                    m_iPosition = (m_tlUndoBuffer.Count - 1);
+                sText = m_tlUndoBuffer[m_iPosition].Text;
+                iSelectionStart = m_tlUndoBuffer[m_iPosition].SelectionStart;
             }
             LockUndo = false;
             return bValue;
@@ -240,25 +240,25 @@ namespace TranslationKIT
             LockUndo = true;
             sText = "";
             iSelectionStart = 0;
-            if (m_slUndoBuffer.Count == 0)
+            if (m_tlUndoBuffer.Count == 0)
                 bValue = false;
             if (bValue)
             {
                 m_iPosition++;
                 // A step past the newest entry is taken back and reported as false, leaving the
                 // position on the last entry.
-                if (m_iPosition > (m_slUndoBuffer.Count - 1))
+                if (m_iPosition > (m_tlUndoBuffer.Count - 1))
                 {
-                    m_iPosition = (m_slUndoBuffer.Count - 1);
+                    m_iPosition = (m_tlUndoBuffer.Count - 1);
                     bValue = false;
                 }
             }
             if (bValue)
             {
-                if (m_iPosition > (m_slUndoBuffer.Count - 1))
-                    m_iPosition = (m_slUndoBuffer.Count - 1);
-                sText = m_slUndoBuffer[m_iPosition].Text;
-                iSelectionStart = m_slUndoBuffer[m_iPosition].SelectionStart;
+                if (m_iPosition > (m_tlUndoBuffer.Count - 1))
+                    m_iPosition = (m_tlUndoBuffer.Count - 1);
+                sText = m_tlUndoBuffer[m_iPosition].Text;
+                iSelectionStart = m_tlUndoBuffer[m_iPosition].SelectionStart;
             }
             LockUndo = false;
             return bValue;
