@@ -683,7 +683,7 @@ namespace TranslationKIT
             buffer.Append(TAB_XMLCOLUMNSBEGIN + GetColumns().ToString() + TAB_XMLCOLUMNSEND + TAB_LINEFEED);
 
             //  Include small Charset storage descriptor.
-            buffer.Append(TAB_XMLCHARSETBEGIN + GetCharset().ToString() + TAB_XMLCHARSETEND + TAB_LINEFEED);
+            buffer.Append(TAB_XMLCHARSETBEGIN + GetCharset() + TAB_XMLCHARSETEND + TAB_LINEFEED);
 
             for (int i = 0; i < GetRows(); i++)
             {
@@ -755,7 +755,7 @@ namespace TranslationKIT
             buffer.Append(sXMLColumnsBegin + GetColumns().ToString() + sXMLColumnsEnd + sLineFeed);
 
             //  Include small Charset storage descriptor.
-            buffer.Append(sXMLCharsetBegin + GetCharset().ToString() + sXMLCharsetEnd + sLineFeed);
+            buffer.Append(sXMLCharsetBegin + GetCharset() + sXMLCharsetEnd + sLineFeed);
 
             for (int i = 0; i < GetRows(); i++)
             {
@@ -881,7 +881,6 @@ namespace TranslationKIT
             // exception reaches the caller; only failures inside the try produce null.
             System.Text.Encoding encCharset = System.Text.Encoding.GetEncoding(GetCharset());
 
-            byte[] baStreamReturn = null;
             System.IO.MemoryStream stm = new System.IO.MemoryStream();
             //  Put file version header
             byte[] baHeaderBlock = new byte[TAB_HEADER_SIZE];
@@ -968,7 +967,7 @@ namespace TranslationKIT
             }
             catch (Exception)
             {
-                return baStreamReturn;
+                return null;
             }
             //  Mark table write and reset file modified.
             m_bModified = false;
@@ -1150,7 +1149,7 @@ namespace TranslationKIT
 
                     // Leading whitespace of a line's first value and trailing whitespace of its
                     // last value are dropped. Values in between keep their spaces.
-                    if (iCol == 0) szValue = szValue.TrimStart(); ;
+                    if (iCol == 0) szValue = szValue.TrimStart();
                     // The last value of a line was cut just past its "\r", so the "\r" is still
                     // inside the substring. TrimEnd removes it together with any trailing spaces.
                     if (bEndOfLine) szValue = szValue.TrimEnd();
@@ -1403,8 +1402,6 @@ namespace TranslationKIT
                 int iAfterColumnsTag;
 
                 iAfterColumnsTag = iEndPos;
-
-                iAfterColumnsTag = iEndPos;
                 iBeginPos = sContent.IndexOf(TAB_XMLCHARSETBEGIN, iAfterColumnsTag);
                 iEndPos = sContent.IndexOf(TAB_XMLCHARSETEND, iAfterColumnsTag);
                 // The charset tag is optional. Without it, m_sCharSetLoaded is cleared and the row
@@ -1563,8 +1560,6 @@ namespace TranslationKIT
                 iColumns = Int32.Parse(sValue);
 
                 int iAfterColumnsTag;
-
-                iAfterColumnsTag = iEndPos;
 
                 iAfterColumnsTag = iEndPos;
                 iBeginPos = sContent.IndexOf(sXMLCharsetBegin, iAfterColumnsTag);
@@ -2354,7 +2349,6 @@ namespace TranslationKIT
         public int SetValueAsLargeFileBase64(int iColumn, int iRow, String sFileName)
         {
             System.Text.StringBuilder buffer = new System.Text.StringBuilder();
-            String s;
             System.IO.FileStream stm = null;
             long lFileLength = -1;
 
@@ -2388,9 +2382,7 @@ namespace TranslationKIT
                     }
                     stm.Read(blockBytes, 0, blockBytes.Length);
 
-                    s = Convert.ToBase64String(blockBytes);
-
-                    buffer.Append(s);
+                    buffer.Append(Convert.ToBase64String(blockBytes));
                     lRemaining -= lBlockLength;
                 }
                 stm.Close();
@@ -2655,7 +2647,7 @@ namespace TranslationKIT
         public byte[] GetValueAsByteArray(int iColumn, int iRow)
         {
             String sValue, sHexValue;
-            byte[] temp = null;
+            byte[] baData = null;
             sValue = GetValue(iColumn, iRow);
             if (sValue != null && sValue.Length > 0)
             {
@@ -2664,14 +2656,14 @@ namespace TranslationKIT
                     // The array holds (length - 11) / 2 bytes, so "<CT_STREAM>0aff" gives 2.
                     // Decoding starts right after the mark's length, so the mark is expected at
                     // index 0, as SetValueAsByteArray writes it.
-                    temp = new byte[(sValue.Length - TAB_STREAMMARK.Length)/2];
+                    baData = new byte[(sValue.Length - TAB_STREAMMARK.Length)/2];
                     int j = 0;
                     try
                     {
                         for (int i = TAB_STREAMMARK.Length; i < sValue.Length; i += 2)
                         {
                             sHexValue = sValue.Substring(i, 2);
-                            temp[j] = byte.Parse(sHexValue, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture);
+                            baData[j] = byte.Parse(sHexValue, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture);
                             j++;
                         }
                     }
@@ -2683,7 +2675,7 @@ namespace TranslationKIT
                     }
                 }
             }
-            return temp;
+            return baData;
         }
 
         ///-----------------------------------------------------------------------------
@@ -2748,16 +2740,16 @@ namespace TranslationKIT
         ///-----------------------------------------------------------------------------
         public Boolean GetValueAsFile(int iColumn, int iRow, String sFileName)
         {
-            byte[] temp;
+            byte[] baData;
             try
             {
-                temp = GetValueAsByteArray(iColumn, iRow);
+                baData = GetValueAsByteArray(iColumn, iRow);
                 // Null and an empty array both mean there is nothing to write.
-                if(temp == null || temp.Length == 0)
+                if(baData == null || baData.Length == 0)
                 {
                     return false;
                 }
-                System.IO.File.WriteAllBytes(sFileName, temp);
+                System.IO.File.WriteAllBytes(sFileName, baData);
             }
             catch (Exception)
             {
@@ -2930,13 +2922,11 @@ namespace TranslationKIT
                     System.IO.File.Delete(sFileName);
                 }
                 stm = new System.IO.FileStream(sFileName, System.IO.FileMode.Create);
-                int lLength = s.Length - TAB_BASE64MARK.Length;
                 long lBlockLength;
                 long lRemaining ;
                 int j = TAB_BASE64MARK.Length;
-                int iValue = 0;
                 
-                lRemaining = lLength;
+                lRemaining = s.Length - TAB_BASE64MARK.Length;
                 while (lRemaining > 0)
                 {
                     // 24000 is a multiple of 4, so each full chunk decodes on its own to 18000
@@ -2950,7 +2940,6 @@ namespace TranslationKIT
                     }
                     baData = Convert.FromBase64String(s.Substring(j, (int)lBlockLength));
                     stm.Write(baData, 0, baData.Length);
-                    iValue += baData.Length;
 
                     j+=(int)lBlockLength;
                     lRemaining -= lBlockLength;
@@ -3082,7 +3071,7 @@ namespace TranslationKIT
         public int FindNextValueInColumn(int iColumn, int iRow, String sValue, TAB_SEARCHMODE tMode)
         {
             String s;
-            int iSpacePos;
+            int iFoundPos;
             int iValue = -1;
             int iSimilarity;
             int iMinSimilarity = TAB_SEARCHSIMILARITY_START;
@@ -3141,12 +3130,12 @@ namespace TranslationKIT
                         case TAB_SEARCHMODE.TAB_SEARCHMODE_SUBWORD:
                             {
                                 s = s.ToLower();
-                                iSpacePos = s.IndexOf(sValue.ToLower());
-                                if (iSpacePos != -1 && s.Length >= sValue.Length)
+                                iFoundPos = s.IndexOf(sValue.ToLower());
+                                if (iFoundPos != -1 && s.Length >= sValue.Length)
                                 {
-                                    if (iSpacePos == 0)
+                                    if (iFoundPos == 0)
                                     {
-                                        if (((iSpacePos + sValue.Length) == s.Length ||
+                                        if (((iFoundPos + sValue.Length) == s.Length ||
                                              s[sValue.Length] == ' ' ||
                                              s[sValue.Length] == ',' ||
                                              s[sValue.Length] == ';')
@@ -3158,13 +3147,13 @@ namespace TranslationKIT
                                     else
                                     {
                                         if (
-                                            ((iSpacePos + sValue.Length) == s.Length ||
-                                             s[iSpacePos + sValue.Length] == ' ' ||
-                                             s[iSpacePos + sValue.Length] == ',' ||
-                                             s[iSpacePos + sValue.Length] == ';') &&
-                                            (s[iSpacePos - 1] == ' ' ||
-                                             s[iSpacePos - 1] == ',' ||
-                                             s[iSpacePos - 1] == ';')
+                                            ((iFoundPos + sValue.Length) == s.Length ||
+                                             s[iFoundPos + sValue.Length] == ' ' ||
+                                             s[iFoundPos + sValue.Length] == ',' ||
+                                             s[iFoundPos + sValue.Length] == ';') &&
+                                            (s[iFoundPos - 1] == ' ' ||
+                                             s[iFoundPos - 1] == ',' ||
+                                             s[iFoundPos - 1] == ';')
                                              )
                                         {
                                             iValue = i;
@@ -3506,7 +3495,7 @@ namespace TranslationKIT
             String key = GetValue(iColumn, (ilo + ihi) / 2), szValueTemp;
             int i, j;
             int lo = i = ilo;
-            int hi = j = ihi;
+            j = ihi;
             // Three-way partition. Rows ilo..lo-1 sort before the key, lo..i-1 equal it, j+1..ihi
             // sort after it, and i..j are not yet looked at. Row j is either skipped or swapped to
             // i. If the row now at i sorts before the key, it is swapped down to lo. Rows equal to
@@ -3582,7 +3571,7 @@ namespace TranslationKIT
             String szValueTemp;
             int i, j;
             int lo = i = ilo;
-            int hi = j = ihi;
+            j = ihi;
             while (i <= j)
             {
                 if ((GetValueAsDouble(iColumn, j, bSortByDateTime) > key && bAscending == true) ||

@@ -206,40 +206,40 @@ namespace TranslationKIT
         /// <summary>
         /// Copy the entire data table to another instance of this class.
         /// </summary>
-        /// <param name="tDestionation">Destination to which are the values copied.</param>
+        /// <param name="tDestination">Destination to which are the values copied.</param>
         /// <returns>Returns true if all elements are copied</returns>
-        public bool CopyTo(ClassTableData tDestionation)
+        public bool CopyTo(ClassTableData tDestination)
         {
             if (m_sllData == null)
                 return false;
             // Any previous destination contents are replaced, and each row is copied into a new
             // list so later edits to one table do not reach the other.
-            tDestionation.m_sllData = new List<List<string>>(m_sllData.Count);
+            tDestination.m_sllData = new List<List<string>>(m_sllData.Count);
             foreach (var rowList in m_sllData)
             {
-                tDestionation.m_sllData.Add(new List<string>(rowList));
+                tDestination.m_sllData.Add(new List<string>(rowList));
             }
-            tDestionation.m_iColumns = m_iColumns;
-            tDestionation.m_iRows = m_iRows;
+            tDestination.m_iColumns = m_iColumns;
+            tDestination.m_iRows = m_iRows;
             return true;
         }
 
         /// <summary>
         /// Add the entire data table to another instance of this class at the end of the other data table.
         /// </summary>
-        /// <param name="tDestionation">Destination to which are the values added ad the end.</param>
+        /// <param name="tDestination">Destination to which are the values added ad the end.</param>
         /// <returns>Returns true if all entries are added</returns>
-        public bool AppendTo(ClassTableData tDestionation)
+        public bool AppendTo(ClassTableData tDestination)
         {
             // Both tables must already be built, and source rows are copied rather than shared.
-            if (m_sllData == null || tDestionation.m_sllData == null)
+            if (m_sllData == null || tDestination.m_sllData == null)
                 return false;
             foreach (var rowList in m_sllData)
             {
-                tDestionation.m_sllData.Add(new List<string>(rowList));
+                tDestination.m_sllData.Add(new List<string>(rowList));
             }
-            tDestionation.m_iColumns = m_iColumns;
-            tDestionation.m_iRows += m_iRows;
+            tDestination.m_iColumns = m_iColumns;
+            tDestination.m_iRows += m_iRows;
             return true;
         }
 
