@@ -240,7 +240,7 @@ namespace TranslationKIT.Tests
             {
                 EnableTools(tDriver);
                 string sIndex = tDriver.WriteDemoIndex();
-                // keys that begin with another key (issue 8) must not count as that key
+                // keys that begin with another key must not count as that key
                 string sEnglish = tDriver.Write("Demo/Demo_EN.ini", "Hello=\"Hello\"\r\nBye=\"Bye\"\r\nFrmOptions.LblFont=\"Font\"\r\n");
                 string sGerman = tDriver.Write("Demo/Demo_DE.ini", "Hello=\"Hallo\"\r\nFrmOptions.LblFont2=\"Schrift\"\r\nExtra=\"Mehr\"\r\n");
                 string sFrench = tDriver.m_sFolder + "Demo/Demo_FR.ini";
